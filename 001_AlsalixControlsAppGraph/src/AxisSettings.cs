@@ -7,15 +7,15 @@ namespace Alsalix.Controls.AppGraph
     {
 
         /// <summary>
-        /// All fields start at zero or false: MinValue and MaxValue are both 0, which gives a
-        /// multiplier of 0 until limits are set; LabelFormat is Int and Autoscale is off.
+        /// Defaults: range -1 to +1, Float labels with 6 decimals, and Autoscale on, so an added
+        /// graph sets the range from its data.
         /// </summary>
-        private double _MaxValue;
-        private double _MinValue;
-        private uint _Decimals;
-        private GraphLabelFormat _LabelFormat;
+        private double _MaxValue = +1.0;
+        private double _MinValue = -1.0;
+        private uint _Decimals = 6;
+        private GraphLabelFormat _LabelFormat = GraphLabelFormat.Float;
         private bool _PrefixFormat;
-        private bool _AutoScale;
+        private bool _AutoScale = true;
 
         /// <summary>
         /// Maximum graph value

@@ -23,5 +23,16 @@ namespace Alsalix.Controls.AppGraph
         /// Vertical screen coordinate of the cursor.
         /// </summary>
         public int Y;
+
+        /// <summary>
+        /// defailt constructor
+        /// </summary>
+        public GraphCursorData()
+        {
+            this.Element = -1;
+            this.Graph = -1;
+            this.X = 0;
+            this.Y = 0;
+        }
     }
 }

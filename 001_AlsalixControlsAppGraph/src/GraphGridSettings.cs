@@ -8,12 +8,12 @@ namespace Alsalix.Controls.AppGraph
     public class GraphGridSettings
     {
         /// <summary>
-        /// All fields start at their defaults: zero line counts, ShowGrid false, no major lines and
-        /// Color.Empty colours, so nothing is drawn until they are set.
+        /// Defaults: the grid is shown with 4 vertical and 8 horizontal minor lines, and no
+        /// major lines.
         /// </summary>
-        private int _XGridLinesCount;
-        private int _YGridLinesCount;
-        private bool _GridShowlines;
+        private int _XGridLinesCount = 4;
+        private int _YGridLinesCount = 8;
+        private bool _GridShowlines = true;
         private bool _MajorXline;
         private bool _MajorYline;
         /// <summary>
@@ -22,8 +22,8 @@ namespace Alsalix.Controls.AppGraph
         /// </summary>
         private double _MajorXlineValue;
         private double _MajorYlineValue;
-        private Color _MajorColor;
-        private Color _MinorColor;
+        private Color _MajorColor = Color.GhostWhite;
+        private Color _MinorColor = Color.DimGray;
         /// <summary>
         /// Returns or sets the number of (minor) vertical gridLines
         /// </summary>

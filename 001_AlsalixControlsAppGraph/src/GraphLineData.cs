@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 
 namespace Alsalix.Controls.AppGraph
@@ -11,6 +12,35 @@ namespace Alsalix.Controls.AppGraph
         /// The colour of the dataset
         /// </summary>
         public Color GraphColor = Color.Khaki;
+        /// <summary>
+        /// A series of colors to use if the index is used for the color
+        /// </summary>
+        public Color[] GraphColors = new Color[] { Color.Lime, Color.Red, Color.Aqua, Color.HotPink, Color.Blue, Color.DarkViolet, Color.Yellow, Color.Silver, Color.Orange, Color.Olive };
+        public int GraphColorIndex
+        {
+            get
+            {
+                // Returns the first palette slot whose colour equals the current colour, or -1
+                // when the colour was set directly and matches no entry.
+                for (int a = 0; a < GraphColors.Length; a++)
+                {
+                    if (GraphColor == GraphColors[a])
+                    {
+                        return a;
+                    }
+                }
+                return -1;
+            }
+            set
+            {
+                int dummy;
+                // The remainder picks the palette slot, so with 10 colours an index of 13 gives
+                // slot 3. A negative index gives a negative remainder, for example -3 gives -3,
+                // which is outside the array.
+                Math.DivRem(value, GraphColors.Length, out dummy);
+                GraphColor = GraphColors[dummy];
+            }
+        }
         /// <summary>
         /// The X-values of the dataset
         /// </summary>

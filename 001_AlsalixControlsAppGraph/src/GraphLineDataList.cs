@@ -174,6 +174,91 @@ namespace Alsalix.Controls.AppGraph
         }
 
         /// <summary>
+        /// Adds a new graphline to the list, then sets the new grpahline active
+        /// </summary>
+        public new void Add(GraphLineData T)
+        {
+            // A null entry is still stored but is not selected.
+            base.Add(T);
+            if (T != null)
+            {
+                // The newly added line becomes the selected one.
+                CurrentGraph = Count - 1;
+            }
+        }
+
+        /// <summary>
+        /// Removes all the graphLines from the collections and resets the active graphline
+        /// </summary>
+        public new void Clear()
+        {
+            // The selection is reset before the list is emptied, so handlers still see the old
+            // index while the lines are there.
+            CurrentGraph = -1;
+            base.Clear();
+        }
+
+        /// <summary>
+        /// calls the base removeAt operation to get rid of the graph at that index. sets the current graph to the next available index
+        /// </summary>
+        /// <param name="index">Which graph to remove</param>
+        public new void RemoveAt(int index)
+        {
+            base.RemoveAt(index);
+            if (CurrentGraph >= 0)
+            {
+                // A new selection is only chosen when the old index falls past the end or now
+                // points at a null entry. Otherwise the same number is kept, which may now refer
+                // to a different line.
+                if (CurrentGraph >= this.Count || this[this.CurrentGraph] == null)
+                {
+                    if (this.Count < 1)
+                    {
+                        this.CurrentGraph = -1;
+                        return;
+                    }
+
+                    // First search forward for a non-null entry. If none is found, step back to
+                    // the last index, then search backward from there.
+                    int newindex = this.CurrentGraph;
+                    while (newindex < this.Count)
+                    {
+                        if (this[newindex] != null)
+                        {
+                            break;
+                        }
+                        newindex++;
+                    }
+                    while( newindex >= this.Count)
+                    {
+                        newindex--;
+                    }
+                    if (this[newindex] == null)
+                    {
+                        for (; newindex >= 0; newindex--)
+                        {
+                            if (this[newindex] != null)
+                            {
+                                break;
+                            }
+                        }
+                        // -1 means no non-null line remains.
+                        if (newindex < 0 || this[newindex] == null)
+                        {
+                            newindex = -1;
+                        }
+                    }
+                    this.CurrentGraph = newindex;
+
+                }
+
+            }
+
+
+
+        }
+
+        /// <summary>
         /// Starts with an empty handler, so it can be raised without a null check.
         /// </summary>
         public event EventHandler<ActiveGraphChangingEventArgs> CurrentGraphChanging = delegate { };

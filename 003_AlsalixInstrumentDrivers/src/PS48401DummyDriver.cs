@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using AlsalixNorthwest.Hardware;
 
 namespace Alsalix.InstrumentDrivers
 {
@@ -35,7 +34,7 @@ namespace Alsalix.InstrumentDrivers
 
         public PxiPsu_Type PsuType
         {
-            get { return PxiPsu_Type.BipolarVI; }
+            get { return PxiPsu_Type.PS48401; }
         }
 
         /// <summary>

@@ -200,7 +200,7 @@ namespace Alsalix.InstrumentDrivers
         }
         public PxiPsu_Type PsuType
         {
-            get { return PxiPsu_Type.PS48402_bidirectional; }
+            get { return PxiPsu_Type.PS48402; }
         }
 
         /// <summary>

@@ -535,20 +535,20 @@ namespace Alsalix.PS48402_SFP
 					if ( cB_Trig_UpdateIV.Checked )
 					{
 						if ( cB_Trig_CaptVout.Checked )
-							action = PxiPsu_TriggerActions.UpdateSetpointCaptureVoltage;
+							action = PxiPsu_TriggerActions.UpdateCaptureV;
 						else if ( cB_Trig_CaptIout.Checked )
-							action = PxiPsu_TriggerActions.UpdateSetpointCaptureCurrent;
+							action = PxiPsu_TriggerActions.UpdateCaptureI;
 						else
-							action = PxiPsu_TriggerActions.UpdateSetpoint;
+							action = PxiPsu_TriggerActions.UpdateIV;
 					}
 					else
 					{
 						if ( cB_Trig_CaptVout.Checked )
-							action = PxiPsu_TriggerActions.CaptureVoltage;
+							action = PxiPsu_TriggerActions.CaptureV;
 						else if ( cB_Trig_CaptIout.Checked )
-							action = PxiPsu_TriggerActions.CaptureCurrent;
+							action = PxiPsu_TriggerActions.CaptureI;
 						else
-							action = PxiPsu_TriggerActions.DoNothing;
+							action = PxiPsu_TriggerActions.None;
 					}
 
 					// Source goes as its combo index, so the item order of aCB_TriggerSource
@@ -921,7 +921,7 @@ namespace Alsalix.PS48402_SFP
 						newgraph.GraphColorIndex = graph1.Graphs.Count;
 
 						graph1.Graphs.YaxisText = "Amplitude (V or A)";
-						graph1.YAxisSettings.LabelFormat = GraphLabelFormat.Fixed;
+						graph1.YAxisSettings.LabelFormat = GraphLabelFormat.Float;
 						graph1.YAxisSettings.Decimals = 3;
 						graph1.GridSettings.MajorYline = true;
 						graph1.GridSettings.MajorYlineValue = 0;
@@ -929,7 +929,7 @@ namespace Alsalix.PS48402_SFP
 						if ( this.cb_TriggerIsClock.Checked )
 						{
 							graph1.Graphs.XaxisText = "Sample nr.";
-							graph1.XAxisSettings.LabelFormat = GraphLabelFormat.FixedIntegers;
+							graph1.XAxisSettings.LabelFormat = GraphLabelFormat.Int;
 							graph1.XAxisSettings.Decimals = 1;
 
 							// A trigger used as clock has no fixed rate, so the x axis is the
@@ -939,7 +939,7 @@ namespace Alsalix.PS48402_SFP
 						else
 						{
 							graph1.Graphs.XaxisText = "Time (ms)";
-							graph1.XAxisSettings.LabelFormat = GraphLabelFormat.Fixed;
+							graph1.XAxisSettings.LabelFormat = GraphLabelFormat.Float;
 							graph1.XAxisSettings.Decimals = 1;
 
 							// One 10 kHz tick is 1e-4 s, so the spacing in ms is 1e-4 times the
@@ -1099,7 +1099,7 @@ namespace Alsalix.PS48402_SFP
 			}
 			else
 			{
-				graph1.SetMousePointer(MouseModes.Default);
+				graph1.SetMousePointer(MouseModes.Normal);
 				tSB_ZoomArea.Checked = false;
 			}
 		}

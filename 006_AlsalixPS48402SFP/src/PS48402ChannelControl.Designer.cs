@@ -341,7 +341,7 @@ namespace Alsalix.PS48402_SFP
             // aAM_Current
             // 
             this.aAM_Current.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.aAM_Current.AutoCenterMode = Alsalix.Controls.AppAnalogMeter.AutoCenterModes.Both;
+            this.aAM_Current.AutoCenterMode = Alsalix.Controls.AppAnalogMeter.AutoCenterModes.AutoCenterXY;
             this.aAM_Current.CenterPoint = new System.Drawing.Point(75, 75);
             this.aAM_Current.ForeColor = System.Drawing.Color.Black;
             this.aAM_Current.LabelFormatString = "F1";
@@ -391,7 +391,7 @@ namespace Alsalix.PS48402_SFP
             // aAM_Voltage
             // 
             this.aAM_Voltage.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.aAM_Voltage.AutoCenterMode = Alsalix.Controls.AppAnalogMeter.AutoCenterModes.Both;
+            this.aAM_Voltage.AutoCenterMode = Alsalix.Controls.AppAnalogMeter.AutoCenterModes.AutoCenterXY;
             this.aAM_Voltage.CenterPoint = new System.Drawing.Point(10, 75);
             this.aAM_Voltage.Enabled = false;
             this.aAM_Voltage.ForeColor = System.Drawing.Color.Black;

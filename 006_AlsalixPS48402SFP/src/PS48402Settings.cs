@@ -3,17 +3,28 @@ using System.Linq;
 using System.Xml.Serialization;
 using System.ServiceModel;
 using System.Windows.Forms;
-using TestUtil;
-using AlsalixUtilityLibrary;
-using Alsalix.InstrumentDrivers;
-
 using Alsalix.InstrumentDrivers;
 
 
 namespace Alsalix.PS48402_SFP
 {
+    /// <summary>
+    /// Output connection of a channel; the values follow the items of aCB_Connection.
+    /// </summary>
+    public enum PS48402Connections
+    {
+        Disconnect = 0,
+        Connect2Wire,
+        Connect4Wire,
+    }
     public class PS48402ChannelSettings
     {
+        public decimal Voltage;
+        public decimal Current;
+        public decimal PostTrig_Voltage;
+        public decimal PostTrig_Current;
+        public PS48402Connections Connect;
+
         public object Clone()
         {
             return this.MemberwiseClone();
@@ -29,7 +40,7 @@ namespace Alsalix.PS48402_SFP
         public bool Trig_CaptureI;
         public EdgeTypes Trig_Edge;
         public bool Trig_UseTrigAsClk;
-        public PxiTriggers Trig_Source = PxiTriggers.PXI_TRIG0;
+        public PxiTriggers Trig_Source = PxiTriggers.PXITrig0;
         /// <summary>
         /// A divider of 1 is the default, used whenever loading falls back to a new object.
         /// </summary>
@@ -50,7 +61,7 @@ namespace Alsalix.PS48402_SFP
         public static bool Load(string filename, out PS48402Settings settings)
         {
             bool b = Utils.LoadFromXML(out settings, filename);
-            // A failed load still hands back defaults, including the PXI_TRIG0 trigger source and
+            // A failed load still hands back defaults, including the PXITrig0 trigger source and
             // a divider of 1, rather than null.
             if (!b)
                 settings = new PS48402Settings();

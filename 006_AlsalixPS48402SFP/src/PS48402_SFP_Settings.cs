@@ -2,18 +2,7 @@ using System;
 using System.Xml.Serialization;
 using System.ServiceModel;
 using System.Windows.Forms;
-using TestUtil;
-using AlsalixUtilityLibrary;
 using Alsalix.InstrumentDrivers;
-
-using Alsalix.InstrumentDrivers;
-using Alsalix.PS48402_SFP;
-using Rf_Relay_Driver;
-using Rs_Switch_Driver;
-using dcsupplydriver;
-using VisaNS;
-using UtilLib;
-using AppGraph;
 
 namespace Alsalix.PS48402_SFP
 {
