@@ -11,4 +11,4 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 # Settings files go to a scratch folder, not to the user's own.
 export MONO_IOMAP=all XDG_CONFIG_HOME="$(mktemp -d)"
-mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll -parallel none
+mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll -parallel none -noshadow
