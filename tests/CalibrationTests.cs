@@ -60,6 +60,24 @@ namespace Tests
         }
 
         [Fact]
+        public void PS48401WizardStoresEachQuantityInTheModule()
+        {
+            PS48401Wrapper driver = new PS48401Wrapper();
+            driver.Init("PXI5::14::INSTR", true, false);
+            CalForm form = ShowCalForm(driver);
+            foreach (decimal measured in new[] { 0.2M, 44.0M, 0.02M, 1.3M })
+                Next(form, measured);
+            Assert.Equal(40, Ui.Get<ProgressBar>(form, "progressBar1").Value);
+            double offset, gain;
+            uint offsetCode, gainCode;
+            driver.GetVoltageCalValues(out offset, out gain, out offsetCode, out gainCode);
+            Assert.Equal(44.0, gain, 6);
+            driver.GetCurrentCalValues(out offset, out gain, out offsetCode, out gainCode);
+            Assert.Equal(1.3, gain, 6);
+            Assert.Empty(Ui.AnswerDialogs(form.Close));
+        }
+
+        [Fact]
         public void AbortReturnsToTheStartWithOutputsOpen()
         {
             PS48401DummyDriver driver = new PS48401DummyDriver();

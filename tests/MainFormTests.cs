@@ -76,7 +76,20 @@ namespace Tests
             Ui.Call(channel, "timer1_Tick", null, null);
             Assert.Equal("0.050 Amp", Ui.Get<Label>(channel, "lbl_Current").Text.Replace(',', '.'));
             Assert.Equal(System.Drawing.Color.Red, Ui.Get<Label>(channel, "lbl_CurrentClamp").BackColor);
-            Assert.Contains("82.0", Ui.Get<Label>(channel, "lbl_Power").Text.Replace(',', '.'));
+            string ohm = Ui.Get<Label>(channel, "lbl_Power").Text.Split('\n')[1].Replace(" Ohm", "").Replace(',', '.');
+            Assert.InRange(double.Parse(ohm, System.Globalization.CultureInfo.InvariantCulture), 81.0, 83.0);   // the 82 Ohm load, with noise
+            form.Close();
+        }
+
+        [Fact]
+        public void OpenPS48401ThroughItsWrapper()
+        {
+            MainForm form = Start("PXI5::14::INSTR (PS48401)");
+            Assert.Equal("Instrument initialized.", Status(form));
+            Assert.False(Channel(form, 2).Enabled);
+            Ui.Get<AppNumericUpDown>(Channel(form, 1), "nUD_SetVoltage").Value = 3;
+            Ui.Call(Channel(form, 1), "timer1_Tick", null, null);
+            Assert.Equal("3.000 Volt", Ui.Get<Label>(Channel(form, 1), "lbl_Voltage").Text.Replace(',', '.'));
             form.Close();
         }
 
