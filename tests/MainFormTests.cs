@@ -61,6 +61,16 @@ namespace Tests
         }
 
         [Fact]
+        public void UnknownResourceGivesTheVisaError()
+        {
+            MainForm form = Start(null);
+            Ui.Get<ToolStripComboBox>(form, "tSCB_Resource").Text = "PXI9::1::INSTR";
+            Ui.Get<ToolStripButton>(form, "tSB_Open").PerformClick();
+            Assert.Equal("Error getting model code (0xBFFF0011).", Status(form));
+            form.Close();
+        }
+
+        [Fact]
         public void OpenDummyDisablesChannelTwoAndDrivesChannelOne()
         {
             MainForm form = Start("Dummy");
