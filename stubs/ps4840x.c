@@ -6,7 +6,8 @@
  * It keeps only the state the calls imply, per session and channel: set values, a simulated
  * 82 Ohm load for the measured values, connection, trigger set-up and status, capture at
  * 10 kHz / divider after a software trigger, calibration values and date, registers, DAC codes
- * and memory. Status codes follow the wrappers: negative is an error, 0 is success.
+ * and memory, which also holds the captured samples. Status codes follow the wrappers: negative
+ * is an error, 0 is success.
  */
 #include <stdio.h>
 #include <string.h>
@@ -41,7 +42,7 @@ typedef struct {
     double voltage, current, trigVoltage, trigCurrent;
     unsigned connection, overCurrent, addr, voltageDac, currentDac;
     cal_t vCal, iCal, vCalStored, iCalStored;
-    unsigned short memory[MEMSIZE];
+    double memory[MEMSIZE];
 } channel_t;
 
 typedef struct {
@@ -112,17 +113,30 @@ static void output_changed(channel_t *c)
         c->overCurrent = 1;
 }
 
-/* Capture actions 2 to 5 store samples at 10 kHz / divider once a trigger has come. */
+/* Stores n samples of the captured quantity, current for actions 3 and 5 and voltage for 2 and
+ * 4, into each channel's memory at its address counter. */
+static void store_samples(session_t *s, unsigned n)
+{
+    unsigned i;
+    int c;
+    for (c = 0; c < CHANNELS; c++) {
+        channel_t *ch = &s->ch[c];
+        double value = s->action % 2 ? measured_current(ch) : measured_voltage(ch);
+        for (i = 0; i < n && ch->addr < MEMSIZE; i++)
+            ch->memory[ch->addr++] = value;
+    }
+}
+
+/* Capture actions 2 to 5 store samples at 10 kHz / divider once a trigger has come. Called before
+ * anything that changes the outputs, so the samples due so far keep the values they had. */
 static void advance_capture(session_t *s)
 {
     double t = now(), period = s->divider / 10000.0;
     unsigned n = s->capturing ? (unsigned)((t - s->captureTime) / period) : 0;
-    int c;
     if (n == 0)
         return;
     s->captureTime += n * period;
-    for (c = 0; c < CHANNELS; c++)
-        s->ch[c].addr = s->ch[c].addr + n > MEMSIZE ? MEMSIZE : s->ch[c].addr + n;
+    store_samples(s, n);
 }
 
 int FN(error_message)(unsigned vi, unsigned statusCode, char *message)
@@ -199,6 +213,7 @@ int FN(SetOutputConnection)(unsigned vi, unsigned connection)
     SESSION;
     if (connection > 2)
         return ERR_PARAM2;
+    advance_capture(s);
     CH->connection = connection;
     output_changed(CH);
     return 0;
@@ -210,6 +225,7 @@ int FN(SetOutputVoltage)(unsigned vi, double voltage)
     SESSION;
     if (voltage < 0 || voltage > VFULL)
         return ERR_PARAM2;
+    advance_capture(s);
     CH->voltage = voltage;
     output_changed(CH);
     return 0;
@@ -221,6 +237,7 @@ int FN(SetOutputCurrentLimit)(unsigned vi, double current)
     SESSION;
     if (current < 0 || current > IFULL)
         return ERR_PARAM2;
+    advance_capture(s);
     CH->current = current;
     output_changed(CH);
     return 0;
@@ -282,6 +299,7 @@ int FN(SetSoftwareTrigger)(unsigned vi)
 {
     int c;
     SESSION;
+    advance_capture(s);
     s->trigStatus = 0x3;
     if (s->action == 1 || s->action == 4 || s->action == 5) {
         for (c = 0; c < CHANNELS; c++) {
@@ -292,9 +310,7 @@ int FN(SetSoftwareTrigger)(unsigned vi)
     }
     if (s->action >= 2 && s->mode == 0) {
         /* the trigger is the sample clock: one sample a trigger */
-        for (c = 0; c < CHANNELS; c++)
-            if (s->ch[c].addr < MEMSIZE)
-                s->ch[c].addr++;
+        store_samples(s, 1);
     } else if (s->action >= 2 && !s->capturing) {
         s->capturing = 1;
         s->captureTime = now();
@@ -324,18 +340,19 @@ int FN(SetAddressCounter)(unsigned vi, unsigned addr)
 }
 int FN(GetAddressCounter)(unsigned vi, unsigned *addr) { SESSION; advance_capture(s); *addr = CH->addr; return 0; }
 
-static int read_captured(unsigned vi, double *data, unsigned count, int current)
+/* Captured samples are read, like memory words, from the address counter on. */
+static int read_captured(unsigned vi, double *data, unsigned count)
 {
     unsigned i;
     SESSION;
-    if (count > MEMSIZE)
+    if (CH->addr + count > MEMSIZE)
         return ERR_PARAM3;
     for (i = 0; i < count; i++)
-        data[i] = current ? measured_current(CH) : measured_voltage(CH);
+        data[i] = CH->memory[CH->addr++];
     return 0;
 }
-int FN(ReadCapturedVoltage)(unsigned vi, double *voltages, unsigned count) { return read_captured(vi, voltages, count, 0); }
-int FN(ReadCapturedCurrent)(unsigned vi, double *currents, unsigned count) { return read_captured(vi, currents, count, 1); }
+int FN(ReadCapturedVoltage)(unsigned vi, double *voltages, unsigned count) { return read_captured(vi, voltages, count); }
+int FN(ReadCapturedCurrent)(unsigned vi, double *currents, unsigned count) { return read_captured(vi, currents, count); }
 
 /* select 0 converts the output voltage, 1 the output current, to a 16-bit code */
 int FN(ReadAdc)(unsigned vi, unsigned select, unsigned averages, unsigned *data)
@@ -354,6 +371,7 @@ int FN(WriteOutputDac)(unsigned vi, unsigned data)
     SESSION;
     if (data > 0xFFFF)
         return ERR_PARAM2;
+    advance_capture(s);
     CH->voltageDac = data;
     CH->voltage = data * VFULL / 65535.0;
     return 0;
@@ -365,6 +383,7 @@ int FN(WriteCurrentDac)(unsigned vi, unsigned data)
     SESSION;
     if (data > 0xFFFF)
         return ERR_PARAM2;
+    advance_capture(s);
     CH->currentDac = data;
     CH->current = data * IFULL / 65535.0;
     return 0;
@@ -426,7 +445,7 @@ int FN(ReadMemory)(unsigned vi, unsigned *data, unsigned length)
     if (CH->addr + length > MEMSIZE)
         return ERR_PARAM3;
     for (i = 0; i < length; i++)
-        data[i] = CH->memory[CH->addr++];
+        data[i] = (unsigned)CH->memory[CH->addr++];
     return 0;
 }
 
@@ -443,7 +462,7 @@ static int memory_test(unsigned vi, unsigned logSize, unsigned *errorAddress, un
             expected = (unsigned short)(pass ? ~a : a);
             if (CH->memory[a] != expected && (*foundErrors)++ < logSize) {
                 errorAddress[*foundErrors - 1] = a;
-                errorData[*foundErrors - 1] = CH->memory[a];
+                errorData[*foundErrors - 1] = (unsigned)CH->memory[a];
                 expectData[*foundErrors - 1] = expected;
             }
         }

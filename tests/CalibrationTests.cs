@@ -83,11 +83,15 @@ namespace Tests
             PS48401DummyDriver driver = new PS48401DummyDriver();
             driver.Init("Dummy", true, false);
             CalForm form = ShowCalForm(driver);
+            Next(form, 0.19M);
+            Next(form, 46.08M);
             Ui.Get<Button>(form, "btn_Abort").PerformClick();
             int connection;
             driver.GetOutputConnection(out connection);
             Assert.Equal(OutputConnection.Open, connection);
             Assert.Equal(0, Ui.Get<TabControl>(form, "tabControl1").SelectedIndex);
+            Ui.Get<Button>(form, "btn_Start").PerformClick();
+            Assert.Equal(0, Ui.Get<ProgressBar>(form, "progressBar1").Value);   // a new run starts empty
             form.Close();
         }
 

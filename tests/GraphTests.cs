@@ -71,9 +71,31 @@ namespace Tests
             int element = graph.CursorGraphElement[0];
             Ui.Call(graph, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Right));
             Assert.Equal(element + 1, graph.CursorGraphElement[0]);
+            PreviewKeyDownEventArgs left = new PreviewKeyDownEventArgs(Keys.Left);
+            Ui.Call(graph, "OnPreviewKeyDown", left);
+            Assert.True(left.IsInputKey);   // the arrow keys stay with the graph, not with focus navigation
+            Assert.Equal(element, graph.CursorGraphElement[0]);
             graph.CursorToggle(1);
             graph.CursorToggle(0);
             Assert.Equal(new[] { false, true }, graph.CursorStatus);
+        }
+
+        [Fact]
+        public void RemovingTracesWithBothCursorsOnStillPaints()
+        {
+            Graph graph = ShowGraph(3);
+            graph.CursorToggle(0);
+            graph.CursorToggle(1);
+            using (Bitmap bitmap = new Bitmap(graph.Width, graph.Height))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                PaintEventArgs paint = new PaintEventArgs(g, graph.ClientRectangle);
+                Ui.Call(graph, "OnPaint", paint);   // the cursor texts and their difference
+                graph.Graphs.RemoveAt(graph.Graphs.CurrentGraph);
+                Ui.Call(graph, "OnPaint", paint);
+                graph.Graphs.Clear();
+                Ui.Call(graph, "OnPaint", paint);
+            }
         }
 
         [Fact]

@@ -110,6 +110,7 @@ namespace Tests
             Ui.Get<AppNumericUpDown>(Channel(form, 1), "aNUD_PostTrigVoltage").Value = 7;
             Ui.Get<ComboBox>(Channel(form, 1), "aCB_Connection").SelectedIndex = 2;
             Ui.Get<AppComboBox>(form, "aCB_TriggerSource").SelectedIndex = 2;
+            Ui.Get<AppComboBox>(form, "aCB_TriggerEdge").SelectedIndex = 1;   // falling
             Ui.Get<AppNumericUpDown>(form, "aNUD_ClkDiv").Value = 4;
             Ui.Get<ToolStripMenuItem>(form, "tSMI_PreventHotswitching").Checked = false;
             form.Close();
@@ -118,6 +119,7 @@ namespace Tests
             Assert.Equal(7, Ui.Get<AppNumericUpDown>(Channel(form, 1), "aNUD_PostTrigVoltage").Value);
             Assert.Equal(0, Ui.Get<ComboBox>(Channel(form, 1), "aCB_Connection").SelectedIndex);   // always disconnected at start
             Assert.Equal(2, Ui.Get<AppComboBox>(form, "aCB_TriggerSource").SelectedIndex);
+            Assert.Equal(1, Ui.Get<AppComboBox>(form, "aCB_TriggerEdge").SelectedIndex);
             Assert.Equal("2.500 kHz", Ui.Get<Label>(form, "lbl_ClkFreq").Text.Replace(',', '.'));
             Assert.False(Ui.Get<ToolStripMenuItem>(form, "tSMI_PreventHotswitching").Checked);
             Assert.Equal("Dummy", Ui.Get<ToolStripComboBox>(form, "tSCB_Resource").Text);
@@ -132,7 +134,12 @@ namespace Tests
             Assert.Equal("Instrument initialized.", Status(form));
             Assert.True(Channel(form, 2).Enabled);
             Ui.Get<AppNumericUpDown>(Channel(form, 2), "nUD_SetVoltage").Value = 5;
+            Ui.Get<AppNumericUpDown>(Channel(form, 1), "aNUD_PostTrigVoltage").Value = 8;
+            Ui.Get<AppNumericUpDown>(Channel(form, 1), "aNUD_PostTrigCurrent").Value = 0.05M;
+            Ui.Get<AppNumericUpDown>(Channel(form, 2), "aNUD_PostTrigVoltage").Value = 3;
+            Ui.Get<AppNumericUpDown>(Channel(form, 2), "aNUD_PostTrigCurrent").Value = 0.5M;
             Ui.Get<AppComboBox>(form, "aCB_TriggerSource").SelectedIndex = 2;
+            Ui.Get<CheckBox>(form, "cB_Trig_UpdateIV").Checked = true;
             Ui.Get<CheckBox>(form, "cB_Trig_CaptVout").Checked = true;
             Ui.Get<CheckBox>(form, "cb_TriggerIsClock").Checked = false;
             Ui.Get<AppNumericUpDown>(form, "aNUD_ClkDiv").Value = 1;
@@ -142,12 +149,20 @@ namespace Tests
             Thread.Sleep(100);
             Ui.Call(form, "timer1_Tick", null, null);
             Assert.NotEqual("0", Ui.Get<Label>(form, "lbl_CapturedSamples").Text);
+            // the panels show the values the trigger set
+            Assert.Equal(8, Ui.Get<AppNumericUpDown>(Channel(form, 1), "nUD_SetVoltage").Value);
+            Assert.Equal(0.05M, Ui.Get<AppNumericUpDown>(Channel(form, 1), "nUD_SetCurrent").Value);
+            Assert.Equal(3, Ui.Get<AppNumericUpDown>(Channel(form, 2), "nUD_SetVoltage").Value);
+            Assert.Equal(0.5M, Ui.Get<AppNumericUpDown>(Channel(form, 2), "nUD_SetCurrent").Value);
 
+            Ui.Get<AppNumericUpDown>(Channel(form, 2), "nUD_SetVoltage").Value = 7;   // while still capturing
+            Thread.Sleep(50);
             Ui.Get<Button>(form, "btn_ReadIV").PerformClick();
             Graph graph = Ui.Get<Graph>(form, "graph1");
             Assert.Equal(2, graph.Graphs.Count);
             Assert.Equal("Channel 2 Voltage", graph.Graphs[1].Name);
-            Assert.Equal(5.0, graph.Graphs[1].Ydata[0], 6);
+            Assert.Equal(3.0, graph.Graphs[1].Ydata[0], 6);   // recorded when it was taken
+            Assert.Equal(7.0, graph.Graphs[1].Ydata[graph.Graphs[1].Ydata.Length - 1], 6);
             Assert.Equal(1, Ui.Get<TabControl>(form, "tabControl1").SelectedIndex);
             form.Close();
         }

@@ -2190,7 +2190,7 @@ namespace Alsalix.Controls.AppGraph
                 }
             }
             // Cursors 0 and 1 are indexed directly, so grCursors must hold two entries.
-            if (grCursors[0].Graph >= 0 && grCursors[1].Graph >= 0)
+            if (grCursors[0].Graph >= 0 && grCursors[1].Graph >= 0 && grCursors[0].Graph < Graphs.Count && grCursors[1].Graph < Graphs.Count)
             {
                 s = CursorValToSting(0, true);
                 p.X = Origin.X + 150;
@@ -2783,6 +2783,8 @@ namespace Alsalix.Controls.AppGraph
         protected override void OnPreviewKeyDown(PreviewKeyDownEventArgs e)
         {
             base.OnPreviewKeyDown(e);
+            // The arrow keys handled below stay with the graph instead of moving the focus.
+            e.IsInputKey |= e.KeyData == Keys.Left || e.KeyData == Keys.Right || e.KeyData == Keys.Up || e.KeyData == Keys.Down;
             // Escape during a zoom drag erases the frame, releases the mouse and ends the drag.
             if (this.MouseIsDown && this.CursorDisplMode_Now == MouseModes.Zoom)
             {

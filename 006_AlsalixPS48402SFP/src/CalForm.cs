@@ -636,6 +636,7 @@ namespace Alsalix.PS48402_SFP
 			// again.
 			tabControl1.SelectTab(0);
 			progressBar1.Hide();
+			progressBar1.Value = progressBar1.Minimum;
 			lbl_CalProgress.Visible = false;
 			currentCalStep = CalSteps.Start;
 			this.UpdateStatus("Calibration aboted.", StatusLevel.Info);

@@ -339,6 +339,7 @@ namespace Alsalix.PS48402_SFP
 			settings.Trig_UpdateIV = cB_Trig_UpdateIV.Checked;
 			settings.Trig_CaptureV = cB_Trig_CaptVout.Checked;
 			settings.Trig_CaptureI = cB_Trig_CaptIout.Checked;
+			settings.Trig_Edge = (EdgeTypes)aCB_TriggerEdge.SelectedIndex;
 			settings.ClockDivider = (int)aNUD_ClkDiv.Value;
 			settings.Trig_UseTrigAsClk = cb_TriggerIsClock.Checked;
 
@@ -477,6 +478,7 @@ namespace Alsalix.PS48402_SFP
 			cB_Trig_UpdateIV.Checked = settings.Trig_UpdateIV;
 			cB_Trig_CaptVout.Checked = settings.Trig_CaptureV;
 			cB_Trig_CaptIout.Checked = settings.Trig_CaptureI;
+			aCB_TriggerEdge.SelectedIndex = (int)settings.Trig_Edge;
 			aNUD_ClkDiv.Value = settings.ClockDivider;
 			cb_TriggerIsClock.Checked = settings.Trig_UseTrigAsClk;
 		}
@@ -818,7 +820,14 @@ namespace Alsalix.PS48402_SFP
 					bool running, triggered;
 					instrumentDriver.GetTriggerStatus(out running, out triggered);
 					if (triggered)
+					{
 						lbl_Triggered.BackColor = Color.Lime;
+						if (cB_Trig_UpdateIV.Checked)
+						{
+							pS48402ChannelControl1.AdvancePostTrigValues();
+							pS48402ChannelControl2.AdvancePostTrigValues();
+						}
+					}
 					else
 						lbl_Triggered.BackColor = Color.FromArgb(235, 255, 235);
 
