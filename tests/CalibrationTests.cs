@@ -136,6 +136,13 @@ namespace Tests
             driver.GetVoltageCalValues(out offset, out gain, out offsetCode, out gainCode);
             Assert.Equal(45.0, gain, 6);
             Assert.False(driver.IsLocked);
+
+            form = ShowCalForm(driver);   // as when the first read of the values failed: no backup
+            typeof(CalForm).GetField("backupCalValues", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, null);
+            Next(form, 0.2M);
+            Next(form, 40.0M);
+            Assert.Equal(new[] { "MessageBoxForm" }, Ui.AnswerDialogs(form.Close, "Yes"));
+            Assert.False(form.Visible);
         }
 
         [Fact]

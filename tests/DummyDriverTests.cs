@@ -90,6 +90,43 @@ namespace Tests
         }
 
         [Fact]
+        public void ChannelTwoIsRefusedWithADriverError()
+        {
+            PS48401DummyDriver driver = OpenDummy();
+            int reported = 0;
+            driver.DriverError += (s, e) => reported = e.StatusCode;
+            Assert.Throws<DriverException>(() => driver.SetActiveChannel(1));
+            Assert.True(reported < 0);
+            driver.SetActiveChannel(0);
+        }
+
+        [Fact]
+        public void RevisionAndSelfTestTextsReachTheCallersBuffers()
+        {
+            PS48401DummyDriver dummy = OpenDummy();
+            PS48401Wrapper ps48401 = new PS48401Wrapper();
+            ps48401.Init("PXI5::14::INSTR", true, false);
+            PS48402Wrapper ps48402 = CalibrationTests.OpenPS48402();
+            short result;
+            System.Action<char[], char[], char[]>[] queries =
+            {
+                (d, i, m) => { dummy.revision_query(d, i); dummy.self_test(out result, m); },
+                (d, i, m) => { ps48401.revision_query(d, i); ps48401.self_test(out result, m); },
+                (d, i, m) => { ps48402.revision_query(d, i); ps48402.self_test(out result, m); },
+            };
+            foreach (System.Action<char[], char[], char[]> query in queries)
+            {
+                char[] driverRev = new char[256], instrumentRev = new char[256], message = new char[256];
+                query(driverRev, instrumentRev, message);
+                Assert.NotEqual("", new string(driverRev).TrimEnd('\0'));
+                Assert.NotEqual("", new string(instrumentRev).TrimEnd('\0'));
+                Assert.NotEqual("", new string(message).TrimEnd('\0'));
+            }
+            ps48401.Close();
+            ps48402.Close();
+        }
+
+        [Fact]
         public void SessionLockIsExclusiveUntilUnlocked()
         {
             PS48401DummyDriver driver = OpenDummy();

@@ -62,6 +62,15 @@ namespace Tests
         }
 
         [Fact]
+        public void AGraphWithoutPointsPaintsNothing()
+        {
+            Graph graph = ShowGraph(1);
+            graph.AddGraph(new GraphLineData(new double[0]));
+            Paint(graph);
+            Assert.Equal(2, graph.Graphs.Count);
+        }
+
+        [Fact]
         public void CursorsToggleAndMoveWithTheKeys()
         {
             Graph graph = ShowGraph(2);

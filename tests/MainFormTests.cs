@@ -92,6 +92,46 @@ namespace Tests
         }
 
         [Fact]
+        public void CloseDisconnectsWithOutputsAtZeroAndKeepsThePostTriggerValues()
+        {
+            MainForm form = Start("Dummy");
+            PS48402ChannelControl channel = Channel(form, 1);
+            Ui.Get<AppNumericUpDown>(channel, "nUD_SetVoltage").Value = 10;
+            Ui.Get<AppNumericUpDown>(channel, "nUD_SetCurrent").Value = 0.05M;
+            Ui.Get<AppNumericUpDown>(channel, "aNUD_PostTrigCurrent").Value = 0.5M;
+            Ui.Call(channel, "multiPictureBox1_Click", null, null);
+            PS48401DummyDriver driver = Ui.Get<PS48401DummyDriver>(form, "instrumentDriver");
+            Ui.Call(form, "CloseDriver");   // "Disconnect before close" is on
+            double current;
+            driver.GetOutputCurrent(out current);
+            Assert.Equal(0.0, current);
+            driver.GetTriggerCurrent(out current);
+            Assert.Equal(0.5, current);
+            int connection;
+            driver.GetOutputConnection(out connection);
+            Assert.Equal(0, connection);
+            Assert.False(driver.IsLocked);
+            form.Close();
+        }
+
+        [Fact]
+        public void ALostModuleSessionReleasesTheLockAndFailsTheMemoryTest()
+        {
+            MainForm form = Start("PXI5::13::INSTR (PS48402)");
+            IAppPxiPsuDriver driver = Ui.Get<IAppPxiPsuDriver>(form, "instrumentDriver");
+            driver.Close();   // every call now gives the driver's error
+            Assert.Throws<DriverException>(() => Channel(form, 1).UpdateInstrument());
+            Assert.False(driver.IsLocked);
+            Assert.Throws<DriverException>(() => Channel(form, 2).DisconnectOutput());
+            Assert.False(driver.IsLocked);
+
+            Assert.Equal(new[] { "MessageBoxForm" }, Ui.AnswerDialogs(Ui.Get<ToolStripMenuItem>(form, "tSMI_MemoryTest").PerformClick));
+            Assert.Equal("MemoryTest exception: Invalid session handle..", Status(form));
+            typeof(MainForm).GetField("instrumentDriver", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, null);
+            form.Close();
+        }
+
+        [Fact]
         public void OpenPS48401ThroughItsWrapper()
         {
             MainForm form = Start("PXI5::14::INSTR (PS48401)");

@@ -52,5 +52,22 @@ namespace Tests
         {
             Assert.Equal(expected, Utils.PrefixNotation(value, 3).Replace(',', '.'));
         }
+
+        [Fact]
+        public void ProgressBarPaintsOnTheGraphicsItIsGiven()
+        {
+            Alsalix.Controls.AppProgressBar bar = new Alsalix.Controls.AppProgressBar();
+            bar.Size = new System.Drawing.Size(104, 24);
+            bar.BarColor = System.Drawing.Color.Red;
+            bar.Value = 50;
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(104, 24))
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bitmap))
+            {
+                g.Clear(System.Drawing.Color.White);
+                Ui.Call(bar, "OnPaint", new System.Windows.Forms.PaintEventArgs(g, bar.ClientRectangle));
+                Assert.True(bitmap.GetPixel(10, 4).G < 100);   // the bar, half of the width
+                Assert.Equal(System.Drawing.Color.White.ToArgb(), bitmap.GetPixel(90, 4).ToArgb());
+            }
+        }
     }
 }

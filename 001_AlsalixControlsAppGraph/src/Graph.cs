@@ -101,6 +101,7 @@ namespace Alsalix.Controls.AppGraph
         /// DrawCursors uses it to erase old cursor lines.
         /// </summary>
         private System.Drawing.Bitmap bitmap;
+        private System.Windows.Forms.Cursor zoomCursor;
 
         // For cursors
         private GraphCursorDataList grCursors = new GraphCursorDataList();
@@ -347,7 +348,7 @@ namespace Alsalix.Controls.AppGraph
             // LinearGradientBrush throws on an empty rectangle, hence the size check.
             if (this.DrawingField.Width > 0 && this.DrawingField.Height > 0) //There is a graph field to draw
             {
-                LinearGradientBrush brush = new LinearGradientBrush(this.DrawingField, BackColor, ControlPaint.Light(BackColor, 0.6F), (int)(Math.Tanh((double)DrawingField.Height/ (double)DrawingField.Width) * 180/ Math.PI));
+                LinearGradientBrush brush = new LinearGradientBrush(this.DrawingField, BackColor, ControlPaint.Light(BackColor, 0.6F), (int)(Math.Atan((double)DrawingField.Height/ (double)DrawingField.Width) * 180/ Math.PI));
                 g.FillRectangle(brush, DrawingField);
             }
             DrawGrid(g, DrawingSize);
@@ -563,10 +564,12 @@ namespace Alsalix.Controls.AppGraph
                     this.Cursor = System.Windows.Forms.Cursors.Default;
                     break;
                 case MouseModes.Zoom:
-                    // Loads the embedded resource zoom.png from the namespace of Graph; each
-                    // switch to zoom mode creates a new icon handle.
-                    Bitmap tempZoom = new Bitmap(typeof(AppGraph.Graph), "zoom.png");
-                    this.Cursor = new System.Windows.Forms.Cursor(tempZoom.GetHicon());
+                    // Loads the embedded resource zoom.png from the namespace of Graph once; later
+                    // switches to zoom mode reuse that cursor and its icon handle.
+                    if (zoomCursor == null)
+                        using (Bitmap tempZoom = new Bitmap(typeof(AppGraph.Graph), "zoom.png"))
+                            zoomCursor = new System.Windows.Forms.Cursor(tempZoom.GetHicon());
+                    this.Cursor = zoomCursor;
                     break;
                 case MouseModes.DragHorzntl:
                     this.Cursor = System.Windows.Forms.Cursors.SizeWE;
@@ -946,9 +949,9 @@ namespace Alsalix.Controls.AppGraph
             double xpoint;
             ypoint = (Yvalue - YAxisSettings.MinValue) * YMultiplier;
             xpoint = (Xvalue - XAxisSettings.MinValue) * XMultiplier;
-            // The clamp is applied to the value after the int cast.
-            XYpoint.Y = Origin.Y - ClipValue((int)(ypoint + 0.5), MININT, MAXINT);
-            XYpoint.X = Origin.X + ClipValue((int)(xpoint + 0.5), MININT, MAXINT);
+            // The clamp is applied to the value before the int cast.
+            XYpoint.Y = Origin.Y - (int)ClipValue(ypoint + 0.5, MININT, MAXINT);
+            XYpoint.X = Origin.X + (int)ClipValue(xpoint + 0.5, MININT, MAXINT);
         }
         /// <summary>
         /// Same conversion; Clipping also reports whether the pixel lies outside
@@ -1108,7 +1111,7 @@ namespace Alsalix.Controls.AppGraph
                     if (grCursors[cursor].Element != ClosestIndex)
                     {
                         grCursors[cursor].Element = ClosestIndex;
-                        DrawCursors(this.CreateGraphics());
+                        using (Graphics screen = this.CreateGraphics()) DrawCursors(screen);
                     }
                     // This becomes the cursor the arrow keys act on.
                     grCursors.CurrentCursor = cursor;
@@ -1396,6 +1399,8 @@ namespace Alsalix.Controls.AppGraph
             this.LinePointsList.Clear();
             RecalculateXMultiplier();
             RecalculateYMultiplier();
+            // A graph without points draws nothing.
+            if (_Graphs[Graph].Xdata.Length == 0 || _Graphs[Graph].Ydata.Length == 0) return;
             CalculateXYpoint(_Graphs[Graph].Xdata[0], _Graphs[Graph].Ydata[0], ref CurrentPoint);
             int i;
             int N;
@@ -1457,8 +1462,8 @@ namespace Alsalix.Controls.AppGraph
             if (Graphs[GraphNumber].Xdata.Length >= 1)
             {
                 // Average X spacing between the first and last point. Example: 10 points from X 0
-                // to 9 give dX = 1.
-                dX = (this._Graphs[GraphNumber].Xdata[this._Graphs[GraphNumber].Xdata.Length - 1] - this._Graphs[GraphNumber].Xdata[0]) / (this._Graphs[GraphNumber].Xdata.Length - 1);
+                // to 9 give dX = 1; a single point gives dX = 0.
+                dX = (this._Graphs[GraphNumber].Xdata[this._Graphs[GraphNumber].Xdata.Length - 1] - this._Graphs[GraphNumber].Xdata[0]) / Math.Max(1, this._Graphs[GraphNumber].Xdata.Length - 1);
                 double pixeldX = this.XMultiplier * dX;
                 double offset = 0;
                 // Bars span X ± dX/2 only when that spacing is wider than a pixel. Narrower
@@ -2808,7 +2813,7 @@ namespace Alsalix.Controls.AppGraph
                     if (this.grCursors[grCursors.CurrentCursor].Element > 0)
                     {
                         this.grCursors[grCursors.CurrentCursor].Element--;
-                        DrawCursors(this.CreateGraphics());
+                        using (Graphics screen = this.CreateGraphics()) DrawCursors(screen);
                     }
                 }
                 else
@@ -2820,7 +2825,7 @@ namespace Alsalix.Controls.AppGraph
                             if (this.grCursors[grCursors.CurrentCursor].Element < Graphs[this.grCursors[grCursors.CurrentCursor].Graph].Xdata.Length)
                             {
                                 this.grCursors[grCursors.CurrentCursor].Element++;
-                                DrawCursors(this.CreateGraphics());
+                                using (Graphics screen = this.CreateGraphics()) DrawCursors(screen);
                             }
                         }
                     }
@@ -2832,7 +2837,7 @@ namespace Alsalix.Controls.AppGraph
                             {
                                 this.grCursors[grCursors.CurrentCursor].Graph++;
                             }
-                            DrawCursors(this.CreateGraphics());
+                            using (Graphics screen = this.CreateGraphics()) DrawCursors(screen);
                         }
                         else
                         {
@@ -2842,7 +2847,7 @@ namespace Alsalix.Controls.AppGraph
                                 {
                                     this.grCursors[grCursors.CurrentCursor].Graph--;
                                 }
-                                DrawCursors(this.CreateGraphics());
+                                using (Graphics screen = this.CreateGraphics()) DrawCursors(screen);
                             }
                             else
                             {
@@ -2875,7 +2880,8 @@ namespace Alsalix.Controls.AppGraph
             base.OnPaint(e);
             // Renders into the bitmap first, which keeps a cursor-free image for saving and for
             // erasing cursors. Cursors are drawn on screen only.
-            Redraw(Graphics.FromImage(this.bitmap));
+            using (Graphics bitmapGraphics = Graphics.FromImage(this.bitmap))
+                Redraw(bitmapGraphics);
             e.Graphics.DrawImage(this.bitmap, 0, 0);
             DrawCursors(e.Graphics);
         }
@@ -2889,6 +2895,8 @@ namespace Alsalix.Controls.AppGraph
                 P = this.Size;
                 if (P.Height > 0)
                 {
+                    if (this.bitmap != null)
+                        this.bitmap.Dispose();
                     this.bitmap = new Bitmap(this.Size.Width, this.Size.Height);
                     this.Invalidate();
                 }

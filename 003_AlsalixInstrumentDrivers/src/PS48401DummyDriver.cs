@@ -360,9 +360,9 @@ namespace Alsalix.InstrumentDrivers
         public void ReadCurrentDac(out uint data)
         {
             // Scales 0 to 2 A onto a 16-bit code, rounding by adding 0.5 before truncation. 1.0 A
-            // gives 32768.5, which becomes 32768. The full 2.0 A gives 65536, one past the 16-bit
-            // range.
-            data = (uint)((hardwareStatus.programmedCurrent/2.0)*65536.0 + 0.5);
+            // gives 32768.5, which becomes 32768. The code is kept within 0 to 65535, so 2.0 A
+            // gives 65535 and a negative current gives 0.
+            data = (uint)Math.Max(0.0, Math.Min(65535.0, (hardwareStatus.programmedCurrent/2.0)*65536.0 + 0.5));
         }
 
 
@@ -414,8 +414,8 @@ namespace Alsalix.InstrumentDrivers
         // 		instrumentRev - Firmware Revision
         public void revision_query(char[] driverRev, char[] instrumentRev)
         {
-            driverRev = "1.0".ToCharArray();
-            instrumentRev = "Not Available".ToCharArray();
+            "1.0".ToCharArray().CopyTo(driverRev, 0);
+            "Not Available".ToCharArray().CopyTo(instrumentRev, 0);
         }
 
 
@@ -425,7 +425,7 @@ namespace Alsalix.InstrumentDrivers
         public void self_test(out short testResult, char[] errorMessage)
         {
             testResult = 0;
-            errorMessage = "Selftest ok".ToCharArray();
+            "Selftest ok".ToCharArray().CopyTo(errorMessage, 0);
         }
 
 
@@ -442,7 +442,7 @@ namespace Alsalix.InstrumentDrivers
         public void SetActiveChannel(int channel)
         {
             if (channel > 0)
-                error = 0x0BFF0001;
+                error = unchecked((int)0xBFFC0001);
             else
                 error = 0;
 

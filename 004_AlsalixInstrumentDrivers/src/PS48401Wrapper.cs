@@ -121,10 +121,10 @@ namespace Alsalix.InstrumentDrivers
         private static extern int ps48401_reset(uint vi);
 
         [DllImport("ps48401_32.dll")]
-        private static extern int ps48401_revision_query(uint vi, char[] driverRev, char[] instrumentRev);
+        private static extern int ps48401_revision_query(uint vi, [Out] char[] driverRev, [Out] char[] instrumentRev);
 
         [DllImport("ps48401_32.dll")]
-        private static extern int ps48401_self_test(uint vi, out Int16 testResult, char[] errorMessage);
+        private static extern int ps48401_self_test(uint vi, out Int16 testResult, [Out] char[] errorMessage);
 
         [DllImport("ps48401_32.dll")]
         private static extern int ps48401_SetAddressCounter(uint vi, uint addresscounter);
@@ -304,12 +304,17 @@ namespace Alsalix.InstrumentDrivers
         public void Close()
         {
             // The supply is switched off before the session is released, because afterwards the
-            // handle is no longer usable. If switching off fails, the exception stops here and
-            // ps48401_close is never called.
-            error = ps48401_SetPowerSupplyStatus(vi, 0x0);
-            CheckAndThrow();
-
-            error = ps48401_close(vi);
+            // handle is no longer usable. If switching off fails, ps48401_close still runs and
+            // the switch-off exception is the one thrown.
+            try
+            {
+                error = ps48401_SetPowerSupplyStatus(vi, 0x0);
+                CheckAndThrow();
+            }
+            finally
+            {
+                error = ps48401_close(vi);
+            }
             CheckAndThrow();
         }
 
@@ -436,8 +441,11 @@ namespace Alsalix.InstrumentDrivers
             error = ps48401_init(resourceDescription, ViBoolean(iDQuery), ViBoolean(reset), out vi);
             CheckAndThrow();
             // The output stage is enabled as part of opening, so a successful Init leaves the
-            // supply active. Close reverses this with status 0.
+            // supply active. Close reverses this with status 0. If enabling fails, the session
+            // is closed again before the exception.
             error = ps48401_SetPowerSupplyStatus(vi, 0x1);
+            if (error < 0)
+                ps48401_close(vi);
             CheckAndThrow();
         }
 
@@ -561,14 +569,14 @@ namespace Alsalix.InstrumentDrivers
         }
 
         /// <summary>
-        /// There is only one channel, numbered 0. Any positive channel sets a fixed positive code,
-        /// which CheckAndThrow treats as a warning and not an exception. Zero or negative values
-        /// clear 'error' and do nothing.
+        /// There is only one channel, numbered 0. Any positive channel sets the negative code for
+        /// an invalid parameter 1, which CheckAndThrow turns into an exception. Zero or negative
+        /// values clear 'error' and do nothing.
         /// </summary>
         public void SetActiveChannel(int channel)
         {
             if (channel > 0)
-                error = 0x0BFF0001;
+                error = unchecked((int)0xBFFC0001);
             else
                 error = 0;
 

@@ -108,9 +108,9 @@ namespace Alsalix.InstrumentDrivers
         [DllImport("ps48402_32.dll")]
         private static extern int ps48402_reset(uint vi);
         [DllImport("ps48402_32.dll")]
-        private static extern int ps48402_revision_query(uint vi, char[] driverRev, char[] instrumentRev);
+        private static extern int ps48402_revision_query(uint vi, [Out] char[] driverRev, [Out] char[] instrumentRev);
         [DllImport("ps48402_32.dll")]
-        private static extern int ps48402_self_test(uint vi, out short testResult, char[] errorMessage);
+        private static extern int ps48402_self_test(uint vi, out short testResult, [Out] char[] errorMessage);
         [DllImport("ps48402_32.dll")]
         private static extern int ps48402_SetAddressCounter(uint vi, uint addresscounter);
         [DllImport("ps48402_32.dll")]

@@ -692,10 +692,10 @@ namespace Alsalix.PS48402_SFP
 						MessageBoxIcon.Question);
 
 					// Cancel keeps the form open. Yes writes the backup into the driver for every
-					// channel. No closes and leaves the new values in the driver.
+					// channel, when there is one. No closes and leaves the new values in the driver.
 					if (result == DialogResult.Cancel)
 						e.Cancel = true;
-					else if (result == DialogResult.Yes)
+					else if (result == DialogResult.Yes && backupCalValues != null)
 					{
 						for (int ch = 0; ch < instrDriver.ChannelCount; ch++)
 						{
@@ -711,6 +711,8 @@ namespace Alsalix.PS48402_SFP
 				}
 				catch (DriverException dre)
 				{
+					// The form stays open, so the error is seen and closing can be tried again.
+					e.Cancel = true;
 					this.UpdateStatus(String.Format("Driver exception: {0}", dre.Message), StatusLevel.Error);
 				}
 			}

@@ -246,8 +246,8 @@ namespace Alsalix.PS48402_SFP
 
 				this.SetStatusLabel("Searching instruments...", StatusLevel.Info);
 
-				//open session to default RM
-				status = viOpenDefaultRM(out this.rMSession);
+				//open session to default RM, once
+				status = (this.rMSession == 0) ? viOpenDefaultRM(out this.rMSession) : 0;
 				if (status != 0)
 				{
 					SetStatusLabel(string.Format("Cannot open VISA session: 0x{0:X}", status), StatusLevel.Error);
@@ -289,6 +289,7 @@ namespace Alsalix.PS48402_SFP
 							}
 							i++;
 						}
+						viClose(viFindList);
 
 						if (status != 0)
 						{
@@ -570,6 +571,7 @@ namespace Alsalix.PS48402_SFP
 			catch (DriverException de)
 			{
 				SetStatusLabel(String.Format("Cannot set trigger: {0}", de.Message), StatusLevel.Error);
+				instrumentDriver.UnlockSession();
 			}
 		}
 
@@ -627,6 +629,7 @@ namespace Alsalix.PS48402_SFP
 		private void tSB_Open_Click(object sender, EventArgs e)
 		{
 			SetStatusLabel("Initializing instrument...", StatusLevel.Info);
+			bool initialized = false;
 			try
 			{
 				uint modelCode = 0;
@@ -669,6 +672,7 @@ namespace Alsalix.PS48402_SFP
 					resource,
 					true,
 					false);
+				initialized = true;
 
 				// if dual channel, enable channel 2 control
 				if ( instrumentDriver.PsuType == PxiPsu_Type.PS48402 )
@@ -690,12 +694,16 @@ namespace Alsalix.PS48402_SFP
 			catch (DriverException de)
 			{
 				SetStatusLabel( de.Message, StatusLevel.Error );
+				if (initialized) instrumentDriver.Close();
 				instrumentDriver = null;
+				UpdateChannelDriverRef();
 			}
 			catch (Exception err)
 			{
 				SetStatusLabel( err.Message, StatusLevel.Error );
+				if (initialized) instrumentDriver.Close();
 				instrumentDriver = null;
+				UpdateChannelDriverRef();
 			}
 			// The level stays Info only if no step above showed a warning or error, so this
 			// message never hides one.
@@ -771,6 +779,7 @@ namespace Alsalix.PS48402_SFP
 			catch (DriverException de)
 			{
 				SetStatusLabel( String.Format("Cannot set trigger: {0}", de.Message), StatusLevel.Error);
+				instrumentDriver.UnlockSession();
 			}
 		}
 
@@ -994,6 +1003,7 @@ namespace Alsalix.PS48402_SFP
 				uint[][] errRead = new uint[2][];
 				uint[][] errExpected = new uint[2][];
 				uint[] errRtnCount = new uint[2];
+				bool[] testFailed = new bool[2];
 
 				for (int chan = 0; chan < instrumentDriver.ChannelCount; chan++)
 				{
@@ -1013,6 +1023,7 @@ namespace Alsalix.PS48402_SFP
 					}
 					catch (DriverException de)
 					{
+						testFailed[chan] = true;
 						SetStatusLabel( String.Format("MemoryTest exception: {0}.", de.Message), StatusLevel.Error );
 					}
 				}
@@ -1023,7 +1034,11 @@ namespace Alsalix.PS48402_SFP
 				for (int chan = 0; chan < instrumentDriver.ChannelCount; chan++)
 				{
 					msg += String.Format( "CHANNEL {0}\n", chan );
-					if (errRtnCount[chan] == 0)
+					if (testFailed[chan])
+					{
+						msg += "Memory test could not run.\n";
+					}
+					else if (errRtnCount[chan] == 0)
 					{
 						msg += "No errors found.\n";
 					}
@@ -1043,7 +1058,12 @@ namespace Alsalix.PS48402_SFP
 				MessageBoxIcon icon = MessageBoxIcon.Information;
 				// errRtnCount[1] stays 0 on a single-channel module, so this check covers both
 				// module types.
-				if ( errRtnCount[0] != 0 || errRtnCount[1] != 0 )
+				if ( testFailed[0] || testFailed[1] )
+				{
+					// the exception stays in the status bar
+					icon = MessageBoxIcon.Error;
+				}
+				else if ( errRtnCount[0] != 0 || errRtnCount[1] != 0 )
 				{
 					icon = MessageBoxIcon.Warning;
 					SetStatusLabel("Memory test found errors.", StatusLevel.Warning);
@@ -1294,7 +1314,14 @@ namespace Alsalix.PS48402_SFP
 				return;
 			if (instrumentDriver != null && instrumentDriver.LockSession())
 			{
-				instrumentDriver.SetActiveChannel(rB_LLT_Channel1.Checked == true ? 0 : 1);
+				try
+				{
+					instrumentDriver.SetActiveChannel(rB_LLT_Channel1.Checked == true ? 0 : 1);
+				}
+				catch (DriverException de)
+				{
+					SetStatusLabel(String.Format("Cannot set channel: {0}", de.Message), StatusLevel.Error);
+				}
 				instrumentDriver.UnlockSession();
 			}
 		}
@@ -1315,10 +1342,11 @@ namespace Alsalix.PS48402_SFP
 			}
 			else
 			{
-				// if backup value was enable, restore
+				// if backup value was enable, restore once
 				if (timerEnabledBackupValue)
 				{
 					this.EnableChannelReadback(true);
+					timerEnabledBackupValue = false;
 				}
 			}
 		}

@@ -75,15 +75,22 @@ namespace Alsalix.PS48402_SFP
         }
         public void DisconnectOutput()
         {
-            if (!CheckDriverAccess(true)) return;
-            InstrumentDriver.SetActiveChannel(ChannelNumber);
-            // Output voltage goes to zero and the wait lets it settle before the connection is
-            // opened.
-            InstrumentDriver.SetOutputVoltage(0.0);
-            InstrumentDriver.SetTriggerCurrent(0.0);
-            Thread.Sleep(dischargetime_ms);
-            InstrumentDriver.SetOutputConnection(0);   // Disconnected
-            InstrumentDriver.UnlockSession();
+            // A disabled control sends nothing.
+            if (!this.Enabled || !CheckDriverAccess(true)) return;
+            try
+            {
+                InstrumentDriver.SetActiveChannel(ChannelNumber);
+                // Output voltage and current go to zero and the wait lets them settle before the
+                // connection is opened.
+                InstrumentDriver.SetOutputVoltage(0.0);
+                InstrumentDriver.SetOutputCurrent(0.0);
+                Thread.Sleep(dischargetime_ms);
+                InstrumentDriver.SetOutputConnection(0);   // Disconnected
+            }
+            finally
+            {
+                InstrumentDriver.UnlockSession();
+            }
         }
         public PS48402ChannelSettings GetControls()
         {
@@ -113,26 +120,32 @@ namespace Alsalix.PS48402_SFP
             // A disabled control sends nothing.
             if (!this.Enabled || !CheckDriverAccess(true)) return;
             PS48402ChannelSettings data = GetControls();
-            InstrumentDriver.SetActiveChannel(ChannelNumber);
-            // With PreventHotSwitch the connection changes only after output voltage and current
-            // are zeroed and dischargetime_ms has passed; a further 10 ms follows the switch
-            // before the set values go out.
-            if(PreventHotSwitch)
+            try
             {
-                InstrumentDriver.SetOutputVoltage(0.0);
-                InstrumentDriver.SetOutputCurrent(0.0);
-                Thread.Sleep(dischargetime_ms);
+                InstrumentDriver.SetActiveChannel(ChannelNumber);
+                // With PreventHotSwitch the connection changes only after output voltage and
+                // current are zeroed and dischargetime_ms has passed; a further 10 ms follows the
+                // switch before the set values go out.
+                if(PreventHotSwitch)
+                {
+                    InstrumentDriver.SetOutputVoltage(0.0);
+                    InstrumentDriver.SetOutputCurrent(0.0);
+                    Thread.Sleep(dischargetime_ms);
+                }
+                InstrumentDriver.SetOutputConnection((int)data.Connect);
+                if(PreventHotSwitch)
+                {
+                    Thread.Sleep(10);
+                }
+                InstrumentDriver.SetOutputVoltage((double)data.Voltage);
+                InstrumentDriver.SetOutputCurrent((double)data.Current);
+                InstrumentDriver.SetTriggerVoltage((double)data.PostTrig_Voltage);
+                InstrumentDriver.SetTriggerCurrent((double)data.PostTrig_Current);
             }
-            InstrumentDriver.SetOutputConnection((int)data.Connect);
-            if(PreventHotSwitch)
+            finally
             {
-                Thread.Sleep(10);
+                InstrumentDriver.UnlockSession();
             }
-            InstrumentDriver.SetOutputVoltage((double)data.Voltage);
-            InstrumentDriver.SetOutputCurrent((double)data.Current);
-            InstrumentDriver.SetTriggerVoltage((double)data.PostTrig_Voltage);
-            InstrumentDriver.SetTriggerCurrent((double)data.PostTrig_Current);
-            InstrumentDriver.UnlockSession();
         }
         private void aCB_Connection_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -54,6 +54,8 @@ namespace Alsalix
                 message);
             if (trace)
                 Trace.WriteLine(data);
+            if (debug)
+                Debug.WriteLine(data);
         }
     }
 }

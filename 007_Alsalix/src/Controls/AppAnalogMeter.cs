@@ -506,6 +506,7 @@ namespace Alsalix.Controls
                 // un-transform
                 g.RotateTransform(-MinorGridAngle);
             }
+            MinorGridPen.Dispose();
 
             // draw the major grid lines:
             Pen MajorGridPen = new Pen(_MajorGridColor);
@@ -536,6 +537,7 @@ namespace Alsalix.Controls
                 // un-transform
                 g.RotateTransform(-MajorGridAngle);
             }
+            MajorGridPen.Dispose();
         }
 
 
@@ -563,6 +565,7 @@ namespace Alsalix.Controls
 
             // un-transform
             g.RotateTransform(-NeedleAngle);
+            NeedlePen.Dispose();
         }
 
 
@@ -658,6 +661,7 @@ namespace Alsalix.Controls
 
                 // draw the string
                 g.DrawString(Txt, this.Font, LblBrush, p);
+                LblBrush.Dispose();
             }
         }
 

@@ -112,29 +112,28 @@ namespace Alsalix.Controls
             // Always call the base class method.
             base.OnPaint(e);
 
-            DrawBar(_MinValue, _MaxValue, _Value, this.CreateGraphics());
+            DrawBar(_MinValue, _MaxValue, _Value, e.Graphics);
 
             if (_ShowValue)
             {
                 string val = _Value.ToString();
                 if (!string.IsNullOrEmpty(_ValueUnits))
                     val += _ValueUnits;
-                DrawText(val, _TextAlignment, this.CreateGraphics());
+                DrawText(val, _TextAlignment, e.Graphics);
             }
         }
 
         private void DrawBar(decimal min, decimal max, decimal value, Graphics g)
         {
-            decimal proportion = (value - min) / (max - min) * 100;
+            decimal proportion = (max == min) ? 0 : (value - min) / (max - min) * 100;
 
             Point upleft = new Point(0, 0);
             Rectangle rect = new Rectangle(upleft, this.Size);
             rect.Width = (int)(((rect.Width - 4) * (proportion / 100)) + 0.5m);
             rect.Height = rect.Height - 4;
 
-            LinearGradientBrush br = new LinearGradientBrush(new Point(0, 0), new Point(0, this.Height), _BarColor, ControlPaint.Dark(_BarColor));
-
-            g.FillRectangle(br, rect);
+            using (LinearGradientBrush br = new LinearGradientBrush(new Point(0, 0), new Point(0, this.Height), _BarColor, ControlPaint.Dark(_BarColor)))
+                g.FillRectangle(br, rect);
         }
 
         private void DrawText(string text, Alignment textalign, Graphics g)
@@ -170,7 +169,8 @@ namespace Alsalix.Controls
                     }
 
             }
-            g.DrawString(text, this.Font, new SolidBrush(this.ForeColor), txtpos);
+            using (SolidBrush br = new SolidBrush(this.ForeColor))
+                g.DrawString(text, this.Font, br, txtpos);
         
         }
 
