@@ -25,13 +25,10 @@ namespace Alsalix.Controls.AppGraph
         public AppGraphEventArgs():base()
         {
         }
-        /// <summary>
-        /// vKo is stored as OldGraph and vNw as NewGraph.
-        /// </summary>
-        public AppGraphEventArgs(int vKo, int vNw) : base()
+        public AppGraphEventArgs(int oldGraph, int newGraph) : base()
         {
-            this.OldGraph = vKo;
-            this.NewGraph = vNw;
+            this.OldGraph = oldGraph;
+            this.NewGraph = newGraph;
         }
     }
 }

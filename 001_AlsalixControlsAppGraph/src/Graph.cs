@@ -292,7 +292,7 @@ namespace Alsalix.Controls.AppGraph
             this.SetStyle(System.Windows.Forms.ControlStyles.UserPaint | System.Windows.Forms.ControlStyles.AllPaintingInWmPaint | System.Windows.Forms.ControlStyles.OptimizedDoubleBuffer, true);
             _Graphs.CurrentGraphChanging += new EventHandler<ActiveGraphChangingEventArgs>(_Graphs_CurrentGraphChanging);
             bitmap = new Bitmap(this.Size.Width, this.Size.Height);
-            // Exactly MaxCursors entries must exist, because CursorValToSting and PaintCursorText
+            // Exactly MaxCursors entries must exist, because CursorValToString and PaintCursorText
             // index cursors 0 and 1 directly.
             this.grCursors.Clear();
             for (int c = 0; c < AppGraph.Graph.MaxCursors; c++)
@@ -999,41 +999,41 @@ namespace Alsalix.Controls.AppGraph
                     // Traces built by MoveTo always start with one point, and that first point is
                     // always kept.
                     TempTraceList[j].Add(OldTraceList[j][0]);
-                    Ymin = ((System.Drawing.Point)OldTraceList[j][0]).Y;
+                    Ymin = OldTraceList[j][0].Y;
                     Ymax = Ymin;
                     for (int i = 1; i < OldTraceList[j].Count; i++)
                     {
-                        if (((System.Drawing.Point)OldTraceList[j][i]).X != ((System.Drawing.Point)OldTraceList[j][i - 1]).X)
+                        if (OldTraceList[j][i].X != OldTraceList[j][i - 1].X)
                         {
                             // Before the trace leaves a column, the column's last point is added
                             // again if its Y differs from the last kept point, so the line leaves
                             // the column at the right height.
-                            if (((System.Drawing.Point)OldTraceList[j][i - 1]).Y != TempTraceList[j][TempTraceList[j].Count - 1].Y)
+                            if (OldTraceList[j][i - 1].Y != TempTraceList[j][TempTraceList[j].Count - 1].Y)
                             {
                                 TempTraceList[j].Add(OldTraceList[j][i - 1]);
                             }
                             TempTraceList[j].Add(OldTraceList[j][i]);
-                            Ymin = ((System.Drawing.Point)OldTraceList[j][i]).Y;
+                            Ymin = OldTraceList[j][i].Y;
                             Ymax = Ymin;
                         }
                         else
                         {
-                            if (Alsalix.Utils.InRange(((System.Drawing.Point)OldTraceList[j][i]).Y, Ymin, Ymax))
+                            if (Alsalix.Utils.InRange(OldTraceList[j][i].Y, Ymin, Ymax))
                             {
                                 // Do nothing...
                             }
                             else
                             {
                                 TempTraceList[j].Add(OldTraceList[j][i]);
-                                if (((System.Drawing.Point)OldTraceList[j][i]).Y > Ymax)
+                                if (OldTraceList[j][i].Y > Ymax)
                                 {
-                                    Ymax = ((System.Drawing.Point)OldTraceList[j][i]).Y;
+                                    Ymax = OldTraceList[j][i].Y;
                                 }
                                 else
                                 {
-                                    if (((System.Drawing.Point)OldTraceList[j][i]).Y < Ymin)
+                                    if (OldTraceList[j][i].Y < Ymin)
                                     {
-                                        Ymin = ((System.Drawing.Point)OldTraceList[j][i]).Y;
+                                        Ymin = OldTraceList[j][i].Y;
                                     }
                                 }
                             }
@@ -1123,7 +1123,7 @@ namespace Alsalix.Controls.AppGraph
         /// may lie on different graphs. With Int labels this gives "*1x: 10 y: 3", where "*" marks
         /// the current cursor, or " dx: 5 dy: -2".
         /// </summary>
-        string CursorValToSting(int cursor, bool delta)
+        string CursorValToString(int cursor, bool delta)
         {
             String s;
             double x, y;
@@ -2014,11 +2014,11 @@ namespace Alsalix.Controls.AppGraph
             System.Drawing.Point P = new System.Drawing.Point();
             if (this.LinePointsList.Count > 0)
             {
-                P = ((List<System.Drawing.Point>)this.LinePointsList[this.LinePointsList.Count - 1])[((List<System.Drawing.Point>)this.LinePointsList[this.LinePointsList.Count - 1]).Count - 1];
+                P = this.LinePointsList[this.LinePointsList.Count - 1][this.LinePointsList[this.LinePointsList.Count - 1].Count - 1];
             }
             if (Point != P)
             {
-                ((List<System.Drawing.Point>)this.LinePointsList[this.LinePointsList.Count - 1]).Add(Point);
+                this.LinePointsList[this.LinePointsList.Count - 1].Add(Point);
             }
         }
         /// <summary>
@@ -2032,11 +2032,11 @@ namespace Alsalix.Controls.AppGraph
             System.Drawing.Point Point = new System.Drawing.Point(x, y);
             if (this.LinePointsList.Count > 0)
             {
-                P = ((List<System.Drawing.Point>)this.LinePointsList[this.LinePointsList.Count - 1])[((List<System.Drawing.Point>)this.LinePointsList[this.LinePointsList.Count - 1]).Count - 1];
+                P = this.LinePointsList[this.LinePointsList.Count - 1][this.LinePointsList[this.LinePointsList.Count - 1].Count - 1];
             }
             if (Point != P)
             {
-                ((List<System.Drawing.Point>)this.LinePointsList[this.LinePointsList.Count - 1]).Add(Point);
+                this.LinePointsList[this.LinePointsList.Count - 1].Add(Point);
             }
         }
         /// <summary>
@@ -2080,12 +2080,12 @@ namespace Alsalix.Controls.AppGraph
             System.Drawing.Point P = new System.Drawing.Point();
             if (this.LinePointsList.Count > 0)
             {
-                P = ((List<System.Drawing.Point>)this.LinePointsList[this.LinePointsList.Count - 1])[((List<System.Drawing.Point>)this.LinePointsList[this.LinePointsList.Count - 1]).Count - 1];
+                P = this.LinePointsList[this.LinePointsList.Count - 1][this.LinePointsList[this.LinePointsList.Count - 1].Count - 1];
             }
             if (Point != P)
             { // And create a new trace
                 this.LinePointsList.Add(new List<System.Drawing.Point>());
-                ((List<System.Drawing.Point>)this.LinePointsList[this.LinePointsList.Count - 1]).Add(Point); //move to
+                this.LinePointsList[this.LinePointsList.Count - 1].Add(Point); //move to
             }
         }
         /// <summary>
@@ -2099,12 +2099,12 @@ namespace Alsalix.Controls.AppGraph
             System.Drawing.Point Point = new System.Drawing.Point(x, y);
             if (this.LinePointsList.Count > 0)
             {
-                P = ((List<System.Drawing.Point>)this.LinePointsList[this.LinePointsList.Count - 1])[((List<System.Drawing.Point>)this.LinePointsList[this.LinePointsList.Count - 1]).Count - 1];
+                P = this.LinePointsList[this.LinePointsList.Count - 1][this.LinePointsList[this.LinePointsList.Count - 1].Count - 1];
             }
             if (Point != P) //If this isn't done the other parts of the trace won't be formed (because if they are the same the new trace will be the new pointlist[pointlist.count-1]) and won't be added to the Linepointslist
             { // And create a new trace
                 this.LinePointsList.Add(new List<System.Drawing.Point>());
-                ((List<System.Drawing.Point>)this.LinePointsList[this.LinePointsList.Count - 1]).Add(Point); //move to
+                this.LinePointsList[this.LinePointsList.Count - 1].Add(Point); //move to
             }
         }
         /// <summary>
@@ -2167,9 +2167,9 @@ namespace Alsalix.Controls.AppGraph
                 {
                     gBox.X = grCursors[cursor].X - CursorBoxSize;
                     gBox.Y = grCursors[cursor].Y - CursorBoxSize;
-                    // 30 is 2 * CursorBoxSize, which centres the box on the point.
-                    gBox.Width = 30;
-                    gBox.Height = 30;
+                    // A box of 2 * CursorBoxSize centres on the point.
+                    gBox.Width = 2 * CursorBoxSize;
+                    gBox.Height = 2 * CursorBoxSize;
                     g.DrawRectangle(CursorPen, gBox);
                 }
             }
@@ -2187,7 +2187,7 @@ namespace Alsalix.Controls.AppGraph
             {
                 if (grCursors[cursor].Graph >= 0 && grCursors[cursor].Graph < Graphs.Count)
                 {
-                    s = CursorValToSting(cursor, false);
+                    s = CursorValToString(cursor, false);
                     p.X = Origin.X;
                     p.Y = Origin.Y + 12 * (cursor + 1);
                     b = new SolidBrush(_Graphs[grCursors[cursor].Graph].GraphColor);
@@ -2197,7 +2197,7 @@ namespace Alsalix.Controls.AppGraph
             // Cursors 0 and 1 are indexed directly, so grCursors must hold two entries.
             if (grCursors[0].Graph >= 0 && grCursors[1].Graph >= 0 && grCursors[0].Graph < Graphs.Count && grCursors[1].Graph < Graphs.Count)
             {
-                s = CursorValToSting(0, true);
+                s = CursorValToString(0, true);
                 p.X = Origin.X + 150;
                 p.Y = Origin.Y + 18;
                 if (BlackText)
@@ -2612,7 +2612,7 @@ namespace Alsalix.Controls.AppGraph
                                 {
                                     // One rectangle per graph from the last Redraw, so index c
                                     // matches the graph index.
-                                    Rectangle tempLegenda = (Rectangle)LegendaColorBoxes[c];
+                                    Rectangle tempLegenda = LegendaColorBoxes[c];
                                     if (tempLegenda.Contains(e.Location))
                                     {
                                         int cursor = -1;
@@ -2892,7 +2892,6 @@ namespace Alsalix.Controls.AppGraph
             // bitmap.
             if (P.Width > 0)
             {
-                P = this.Size;
                 if (P.Height > 0)
                 {
                     if (this.bitmap != null)
