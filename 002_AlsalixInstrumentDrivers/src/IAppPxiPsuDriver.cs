@@ -150,16 +150,15 @@ namespace Alsalix.InstrumentDrivers
         /// </summary>
         void ReadAdc(uint select, uint averages, out uint data);
         /// <summary>
-        /// Despite its parameter name, this array is passed for captured current readings; the
-        /// caller allocates it and chooses its length.
+        /// The caller allocates the array and chooses its length.
         /// </summary>
-        void ReadCapturedCurrent(double[] voltages);
+        void ReadCapturedCurrent(double[] currents);
         void ReadCapturedVoltage(double[] voltages);
         void ReadCurrentDac(out uint code);
         void ReadOutputDac(out uint code);
         void ReadRegister(uint registerAddress, out uint value);
         void SetActiveChannel(int channel);
-        void SetAddressCounter(uint addresCounter);
+        void SetAddressCounter(uint addressCounter);
         void SetCalibrationDate(uint year, uint month, uint day);
         void SetClockDivider(uint divider);
         void SetOutputConnection(int connect);
