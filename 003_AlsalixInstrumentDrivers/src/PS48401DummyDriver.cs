@@ -109,7 +109,7 @@ namespace Alsalix.InstrumentDrivers
 
         public void GetAddressCounter(out uint addresscounter)
         {
-            addresscounter = hardwareStatus.addessCounter;
+            addresscounter = hardwareStatus.addressCounter;
         }
 
         //Returns the active channel of the Driver object.
@@ -230,7 +230,7 @@ namespace Alsalix.InstrumentDrivers
         // 		mode - Trigger Mode (0 - One Shot 1 - Infinite)
         public void GetTrigger(out uint source, out uint action, out uint level, out uint mode)
         {
-            source = hardwareStatus.triggerSouce;
+            source = hardwareStatus.triggerSource;
             action = hardwareStatus.triggerAction;
             level = hardwareStatus.triggerLevel;
             mode = hardwareStatus.triggerMode;
@@ -433,7 +433,7 @@ namespace Alsalix.InstrumentDrivers
         //addresscounter - Address Counter
         public void SetAddressCounter(uint addresscounter)
         {
-            hardwareStatus.addessCounter = addresscounter;
+            hardwareStatus.addressCounter = addresscounter;
         }
 
 
@@ -527,7 +527,7 @@ namespace Alsalix.InstrumentDrivers
         {
             // Any non-zero value counts as powered up. The flags are re-evaluated, although the
             // output calculations do not read the power state.
-            hardwareStatus.pSUStatus = (psstatus == 0) ? false : true;
+            hardwareStatus.pSUStatus = psstatus != 0;
             OutputParameterChanged();
         }
 
@@ -556,7 +556,7 @@ namespace Alsalix.InstrumentDrivers
         // 		mode - Trigger Mode (0 - One Shot 1 - Infinite)
         public void SetTrigger(uint source, uint action, uint level, uint mode)
         {
-            hardwareStatus.triggerSouce = source;
+            hardwareStatus.triggerSource = source;
             hardwareStatus.triggerAction = action;
             hardwareStatus.triggerLevel = level;
             hardwareStatus.triggerMode = mode;
@@ -754,7 +754,7 @@ namespace Alsalix.InstrumentDrivers
         /// </summary>
         private class HardwareStatus
         {
-            public uint addessCounter;
+            public uint addressCounter;
             public uint clockDivider;
             public int connection;
             public bool overCurrent;
@@ -765,7 +765,7 @@ namespace Alsalix.InstrumentDrivers
             public double programmedTriggerVoltage;
             public bool pSUStatus;
             public bool triggerStatus;
-            public uint triggerSouce;
+            public uint triggerSource;
             public uint triggerAction;
             public uint triggerLevel;
             public uint triggerMode;
@@ -777,17 +777,17 @@ namespace Alsalix.InstrumentDrivers
             /// </summary>
             public void Reset()
             {
-                addessCounter = 0;
+                addressCounter = 0;
                 clockDivider = 1;
                 connection = 0;
                 overCurrent = false;
                 programmedCurrent = 0.0;
-                programmedVoltage = 0.0f;
+                programmedVoltage = 0.0;
                 programmedTriggerCurrent = 0.0;
                 programmedTriggerVoltage = 0.0;
                 pSUStatus = true;
                 triggerStatus = false;
-                triggerSouce = 0;
+                triggerSource = 0;
                 triggerAction = 0;
                 triggerLevel = 0;
                 triggerMode = 0;
