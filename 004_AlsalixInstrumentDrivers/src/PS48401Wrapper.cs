@@ -182,8 +182,6 @@ namespace Alsalix.InstrumentDrivers
         #endregion NATIVE DLL IMPORTS
 
         #region PRIVATE MEMBERS
-        private System.EventHandler<DriverStatusMessageEventArgs> _driverWarning;
-        private System.EventHandler<DriverStatusMessageEventArgs> _driverError;
         /// <summary>
         /// This is the session handle from ps48401_init, and every native call needs it. It stays
         /// zero until Init succeeds and is not cleared by Close.
@@ -204,67 +202,9 @@ namespace Alsalix.InstrumentDrivers
             get { return _isLocked; }
         }
 
-        public event EventHandler<DriverStatusMessageEventArgs> DriverWarning
-        {
-            add
-            {
-                // This is a lock-free add: the combined delegate is swapped in with
-                // CompareExchange, and the loop retries if another thread changed the field in
-                // between, so no subscription is lost.
-                System.EventHandler<DriverStatusMessageEventArgs> eventHandler = _driverWarning;
-                System.EventHandler<DriverStatusMessageEventArgs> eventHandler2;
-                do
-                {
-                    eventHandler2 = eventHandler;
-                    System.EventHandler<DriverStatusMessageEventArgs> value2 = (System.EventHandler<DriverStatusMessageEventArgs>)System.Delegate.Combine(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<DriverStatusMessageEventArgs>>(ref _driverWarning, value2, eventHandler2);
-                }
-                while ((object)eventHandler != eventHandler2);
-            }
-            remove
-            {
-                // This is a lock-free remove using the same retry loop as add.
-                System.EventHandler<DriverStatusMessageEventArgs> eventHandler = _driverWarning;
-                System.EventHandler<DriverStatusMessageEventArgs> eventHandler2;
-                do
-                {
-                    eventHandler2 = eventHandler;
-                    System.EventHandler<DriverStatusMessageEventArgs> value2 = (System.EventHandler<DriverStatusMessageEventArgs>)System.Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<DriverStatusMessageEventArgs>>(ref _driverWarning, value2, eventHandler2);
-                }
-                while ((object)eventHandler != eventHandler2);
-            }
-        }
+        public event EventHandler<DriverStatusMessageEventArgs> DriverWarning;
 
-        public event EventHandler<DriverStatusMessageEventArgs> DriverError
-        {
-            add
-            {
-                // This is a lock-free add, built the same way as the DriverWarning accessor.
-                System.EventHandler<DriverStatusMessageEventArgs> eventHandler = _driverError;
-                System.EventHandler<DriverStatusMessageEventArgs> eventHandler2;
-                do
-                {
-                    eventHandler2 = eventHandler;
-                    System.EventHandler<DriverStatusMessageEventArgs> value2 = (System.EventHandler<DriverStatusMessageEventArgs>)System.Delegate.Combine(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<DriverStatusMessageEventArgs>>(ref _driverError, value2, eventHandler2);
-                }
-                while ((object)eventHandler != eventHandler2);
-            }
-            remove
-            {
-                // This is a lock-free remove, built the same way as the DriverWarning accessor.
-                System.EventHandler<DriverStatusMessageEventArgs> eventHandler = _driverError;
-                System.EventHandler<DriverStatusMessageEventArgs> eventHandler2;
-                do
-                {
-                    eventHandler2 = eventHandler;
-                    System.EventHandler<DriverStatusMessageEventArgs> value2 = (System.EventHandler<DriverStatusMessageEventArgs>)System.Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<DriverStatusMessageEventArgs>>(ref _driverError, value2, eventHandler2);
-                }
-                while ((object)eventHandler != eventHandler2);
-            }
-        }
+        public event EventHandler<DriverStatusMessageEventArgs> DriverError;
 
         /// <summary>
         /// Returns true only to the caller that moves the flag from unlocked to locked, and false
@@ -725,10 +665,10 @@ namespace Alsalix.InstrumentDrivers
                 // Handlers run before the throw, so a subscriber sees the error even when the
                 // caller catches the exception. A handler that throws replaces the
                 // DriverException.
-                if (_driverError != null)
+                if (DriverError != null)
                 {
                     DriverStatusMessageEventArgs e = new DriverStatusMessageEventArgs(error, sb.ToString(), "PS48401Wrapper");
-                    _driverError(this, e);
+                    DriverError(this, e);
                 }
                 // The native code goes with the exception, so callers can branch on the exact
                 // status.
@@ -738,11 +678,11 @@ namespace Alsalix.InstrumentDrivers
             {
                 // Warning text is fetched only when someone is listening, which spares a native
                 // call on every positive status.
-                if (_driverWarning != null)
+                if (DriverWarning != null)
                 {
                     ps48401_error_message(vi, (uint)error, sb);
                     DriverStatusMessageEventArgs e = new DriverStatusMessageEventArgs(error, sb.ToString(), "PS48401Wrapper");
-                    _driverWarning(this, e);
+                    DriverWarning(this, e);
                 }
             }
         }
