@@ -12,8 +12,8 @@ namespace Alsalix.InstrumentDrivers
     /// </summary>
     public class PS48402Wrapper : IAppPxiPsuDriver
     {
-        public const uint VendorId = 21845U;
-        public const uint DeviceId = 18434U;
+        public const uint VendorId = 0x5555;
+        public const uint DeviceId = 0x4802;
         /// <summary>
         /// Every DllImport below repeats this file name as a literal, so changing this constant
         /// does not change which library the imports load.
