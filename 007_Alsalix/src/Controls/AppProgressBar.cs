@@ -146,25 +146,25 @@ namespace Alsalix.Controls
             {
                 case Alignment.Left:
                     {
-                                        txtpos   = new PointF(1, y);
+                        txtpos = new PointF(1, y);
                         break;
                     }
 
                 case Alignment.Center:
                     {
-                                txtpos      =     new PointF((this.Width - (txtSize.Width)) / 2, y);
+                        txtpos = new PointF((this.Width - (txtSize.Width)) / 2, y);
                         break;
                     }
 
                 case Alignment.Right:
                     {
-                                    txtpos   = new PointF(this.Width - 3 - txtSize.Width, y);
+                        txtpos = new PointF(this.Width - 3 - txtSize.Width, y);
                         break;
                     }
 
                 default:
                     {
-                                    txtpos   = new PointF(0, 0);
+                        txtpos = new PointF(0, 0);
                         break;
                     }
 
