@@ -452,7 +452,7 @@ namespace Alsalix.PS48402_SFP
 						// The ADC and the operator's reading are both captured before the next
 						// step's PrepareHardware changes the output. The first argument is 0 in
 						// voltage steps and 1 in current steps.
-						instrDriver.ReadAdc(0, 10, out calValues.VoltageCal[0].AdcCode_Offset);
+						instrDriver.ReadAdc((uint)PxiPsu_AdcReadSelections.Voltage, 10, out calValues.VoltageCal[0].AdcCode_Offset);
 						calValues.VoltageCal[0].Reading_Offset = (double)nUD_MeasuredValue.Value;
 
 					// Go to next step.
@@ -462,7 +462,7 @@ namespace Alsalix.PS48402_SFP
 						break;
 
 					case (CalSteps.VoltageGainCh1):
-						instrDriver.ReadAdc(0, 10, out calValues.VoltageCal[0].AdcCode_Gain);
+						instrDriver.ReadAdc((uint)PxiPsu_AdcReadSelections.Voltage, 10, out calValues.VoltageCal[0].AdcCode_Gain);
 						calValues.VoltageCal[0].Reading_Gain = (double)nUD_MeasuredValue.Value;
 
 						// PS48401 writes the values straight to the module. PS48402 only sets them
@@ -500,7 +500,7 @@ namespace Alsalix.PS48402_SFP
 						break;
 
 					case (CalSteps.VoltageOffsetCh2):
-						instrDriver.ReadAdc(0, 10, out calValues.VoltageCal[1].AdcCode_Offset);
+						instrDriver.ReadAdc((uint)PxiPsu_AdcReadSelections.Voltage, 10, out calValues.VoltageCal[1].AdcCode_Offset);
 						calValues.VoltageCal[1].Reading_Offset = (double)nUD_MeasuredValue.Value;
 
 					// Go to next step.
@@ -510,7 +510,7 @@ namespace Alsalix.PS48402_SFP
 						break;
 
 					case (CalSteps.VoltageGainCh2):
-						instrDriver.ReadAdc(0, 10, out calValues.VoltageCal[1].AdcCode_Gain);
+						instrDriver.ReadAdc((uint)PxiPsu_AdcReadSelections.Voltage, 10, out calValues.VoltageCal[1].AdcCode_Gain);
 						calValues.VoltageCal[1].Reading_Gain = (double)nUD_MeasuredValue.Value;
 						((PS48402Wrapper)instrDriver).SetVoltageCalValues(
 							calValues.VoltageCal[1].Reading_Offset, calValues.VoltageCal[1].Reading_Gain, 
@@ -524,7 +524,7 @@ namespace Alsalix.PS48402_SFP
 						break;
 
 					case (CalSteps.CurrentOffsetCh1):
-						instrDriver.ReadAdc(1, 10, out calValues.CurrentCal[0].AdcCode_Offset);
+						instrDriver.ReadAdc((uint)PxiPsu_AdcReadSelections.Current, 10, out calValues.CurrentCal[0].AdcCode_Offset);
 						calValues.CurrentCal[0].Reading_Offset = (double)nUD_MeasuredValue.Value;
 
 					// Go to next step.
@@ -534,7 +534,7 @@ namespace Alsalix.PS48402_SFP
 						break;
 
 					case (CalSteps.CurrentGainCh1):
-						instrDriver.ReadAdc(1, 10, out calValues.CurrentCal[0].AdcCode_Gain);
+						instrDriver.ReadAdc((uint)PxiPsu_AdcReadSelections.Current, 10, out calValues.CurrentCal[0].AdcCode_Gain);
 						calValues.CurrentCal[0].Reading_Gain = (double)nUD_MeasuredValue.Value;
 
 						if (instrDriver.GetType() == typeof(PS48401Wrapper))
@@ -562,7 +562,7 @@ namespace Alsalix.PS48402_SFP
 						break;
 
 					case (CalSteps.CurrentOffsetCh2):
-						instrDriver.ReadAdc(1, 10, out calValues.CurrentCal[1].AdcCode_Offset);
+						instrDriver.ReadAdc((uint)PxiPsu_AdcReadSelections.Current, 10, out calValues.CurrentCal[1].AdcCode_Offset);
 						calValues.CurrentCal[1].Reading_Offset = (double)nUD_MeasuredValue.Value;
 
 					// Go to next step.
@@ -572,7 +572,7 @@ namespace Alsalix.PS48402_SFP
 						break;
 
 					case (CalSteps.CurrentGainCh2):
-						instrDriver.ReadAdc(1, 10, out calValues.CurrentCal[1].AdcCode_Gain);
+						instrDriver.ReadAdc((uint)PxiPsu_AdcReadSelections.Current, 10, out calValues.CurrentCal[1].AdcCode_Gain);
 						calValues.CurrentCal[1].Reading_Gain = (double)nUD_MeasuredValue.Value;
 
 						if (instrDriver.GetType() == typeof(PS48401Wrapper))

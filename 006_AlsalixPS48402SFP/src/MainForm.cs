@@ -167,9 +167,8 @@ namespace Alsalix.PS48402_SFP
 
 			SetStatusLabel("Initializing...", StatusLevel.Info);
 
-			// Index 1 is "Front trigger", and edge index 0 is "Rising edge".
-			aCB_TriggerSource.SelectedIndex = 1;
-			aCB_TriggerEdge.SelectedIndex = 0;
+			aCB_TriggerSource.SelectedIndex = (int)PxiTriggers.Front;
+			aCB_TriggerEdge.SelectedIndex = (int)EdgeTypes.Rising;
 
 			// instrumentDriver is still null here. The controls get a driver through
 			// UpdateChannelDriverRef once one is opened.
@@ -273,9 +272,9 @@ namespace Alsalix.PS48402_SFP
 							GetModelCode( instrResource, out modelCode );
 							// The suffix added here is cut off again in tSB_Open_Click before the
 							// resource is opened.
-							if ( modelCode == 0x4412 )			// PS48401
+							if ( modelCode == PS48401Wrapper.DeviceId )
 								instrResource = instrResource + " (PS48401)";
-							else if ( modelCode == 0x4802 )		// PS48402
+							else if ( modelCode == PS48402Wrapper.DeviceId )
 								instrResource = instrResource + " (PS48402)";
 
 							tSCB_Resource.Items.Add(instrResource);
@@ -318,7 +317,7 @@ namespace Alsalix.PS48402_SFP
 
 			// The "no instruments" text is saved as an empty resource.
 			if (!tSCB_Resource.Text.Equals(STR_NO_INSTR_FOUND))
-				settings.Resource = (string)tSCB_Resource.Text;
+				settings.Resource = tSCB_Resource.Text;
 			else
 				settings.Resource = "";
 
@@ -401,9 +400,9 @@ namespace Alsalix.PS48402_SFP
 					btn_Arm.BackColor = Color.Lime;
 
 					EnableChannelReadback(false);
-					// Index 2 is the "Software trigger" entry, so the manual trigger button is
-					// usable only while armed with that source.
-					btn_SWTrig.Enabled = aCB_TriggerSource.SelectedIndex == 2;
+					// The manual trigger button is usable only while armed with the software
+					// trigger source.
+					btn_SWTrig.Enabled = aCB_TriggerSource.SelectedIndex == (int)PxiTriggers.SWTrig;
 
 					try
 					{
@@ -657,9 +656,9 @@ namespace Alsalix.PS48402_SFP
 				// on, before the field is replaced.
 				CloseDriver();
 
-				if ( modelCode == 0x4412 )			// PS48401
+				if ( modelCode == PS48401Wrapper.DeviceId )
 					this.instrumentDriver = new PS48401Wrapper();
-				else if ( modelCode == 0x4802 )		// PS48402
+				else if ( modelCode == PS48402Wrapper.DeviceId )
 					this.instrumentDriver = new PS48402Wrapper();
 				else if ( modelCode == 0 )
 					this.instrumentDriver = new PS48401DummyDriver();
@@ -785,7 +784,7 @@ namespace Alsalix.PS48402_SFP
 
 		private void aCB_TriggerSource_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if ( aCB_TriggerSource.SelectedIndex == 2 && this.armed )
+			if ( aCB_TriggerSource.SelectedIndex == (int)PxiTriggers.SWTrig && this.armed )
 			{
 				// selecting software trigger and is armed, so option is valid
 				btn_SWTrig.Enabled = true;
@@ -1227,7 +1226,7 @@ namespace Alsalix.PS48402_SFP
 						}
 						else if ((sender as Button).Equals(btn_LLT_VoltageAdcGet))
 						{
-							instrumentDriver.ReadAdc( 0, 1, out tmp );
+							instrumentDriver.ReadAdc( (uint)PxiPsu_AdcReadSelections.Voltage, 1, out tmp );
 							nUD_LLT_VoltageAdcGet.Value = tmp;
 						}
 						else if ((sender as Button).Equals(btn_LLT_CurrentDacSet))
@@ -1241,7 +1240,7 @@ namespace Alsalix.PS48402_SFP
 						}
 						else if ((sender as Button).Equals(btn_LLT_CurrentAdcGet))
 						{
-							instrumentDriver.ReadAdc(1, 1, out tmp);
+							instrumentDriver.ReadAdc((uint)PxiPsu_AdcReadSelections.Current, 1, out tmp);
 							nUD_LLT_CurrentAdcGet.Value = tmp;
 						}
 						else if ((sender as Button).Equals(btn_LLT_RegisterSet))

@@ -85,7 +85,7 @@ namespace Alsalix.PS48402_SFP
                 InstrumentDriver.SetOutputVoltage(0.0);
                 InstrumentDriver.SetOutputCurrent(0.0);
                 Thread.Sleep(dischargetime_ms);
-                InstrumentDriver.SetOutputConnection(0);   // Disconnected
+                InstrumentDriver.SetOutputConnection(OutputConnection.Open);
             }
             finally
             {
@@ -188,7 +188,7 @@ namespace Alsalix.PS48402_SFP
                     // written into the controls; otherwise each poll would send them straight back
                     // to the instrument.
                     noInstrUpdate = true;
-                    uint Opc;
+                    uint overCurrent;
                     double val;
                     InstrumentDriver.GetOutputVoltage(out val);
                     nUD_SetVoltage.Value = (decimal)val;
@@ -209,10 +209,10 @@ namespace Alsalix.PS48402_SFP
                         string resistance = aAM_Current.Value == 0 ? "Inf" : (aAM_Voltage.Value / aAM_Current.Value).ToString("F2");
                         lbl_Power.Text += string.Format("\r\n{0} Ohm", resistance);
                     }
-                    InstrumentDriver.GetOverCurrentStatus(out Opc);
+                    InstrumentDriver.GetOverCurrentStatus(out overCurrent);
                     // The status is cleared once seen, so the indicator stays red only until a
                     // poll finds no new over-current.
-                    if (Opc != 0)
+                    if (overCurrent != 0)
                     {
                         lbl_CurrentClamp.BackColor = Color.Red;
                         InstrumentDriver.ClearOverCurrentStatus();
