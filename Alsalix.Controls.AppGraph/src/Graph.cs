@@ -1866,7 +1866,7 @@ namespace Alsalix.Controls.AppGraph
         /// </summary>
         /// <param name="Xval">x-axis position</param>
         /// <param name="BarIndex">Index of the bar that is currently selected</param>
-        private void findbar(double Xval, ref int BarIndex)
+        private void FindBar(double Xval, ref int BarIndex)
         {
             // Finds the bar of the current graph whose bin contains Xval; each bin ends halfway to
             // the next X value. Example: with X = 0, 10, 20, Xval 4 gives bar 0 and Xval 7 gives
@@ -2317,7 +2317,7 @@ namespace Alsalix.Controls.AppGraph
             if (ToBin == true && this.Graphs.GraphType == GraphControlType.Bar)
             {
                 int TempIndex = 0;
-                this.findbar(Xval, ref TempIndex);
+                this.FindBar(Xval, ref TempIndex);
                 Xval = this.Graphs[this.Graphs.CurrentGraph].Xdata[TempIndex];
             }
             Yval = ((this.YAxisSettings.MaxValue - this.YAxisSettings.MinValue) * tempVal2) + this.YAxisSettings.MinValue;

@@ -33,12 +33,12 @@ namespace Alsalix.Controls.AppGraph
             }
             set
             {
-                int dummy;
+                int remainder;
                 // The remainder picks the palette slot, so with 10 colours an index of 13 gives
                 // slot 3. A negative index gives a negative remainder, for example -3 gives -3,
                 // which is outside the array.
-                Math.DivRem(value, GraphColors.Length, out dummy);
-                GraphColor = GraphColors[dummy];
+                Math.DivRem(value, GraphColors.Length, out remainder);
+                GraphColor = GraphColors[remainder];
             }
         }
         /// <summary>

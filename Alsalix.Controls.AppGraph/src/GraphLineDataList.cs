@@ -176,11 +176,11 @@ namespace Alsalix.Controls.AppGraph
         /// <summary>
         /// Adds a new graphline to the list, then sets the new grpahline active
         /// </summary>
-        public new void Add(GraphLineData T)
+        public new void Add(GraphLineData item)
         {
             // A null entry is still stored but is not selected.
-            base.Add(T);
-            if (T != null)
+            base.Add(item);
+            if (item != null)
             {
                 // The newly added line becomes the selected one.
                 CurrentGraph = Count - 1;
