@@ -1249,9 +1249,8 @@ namespace Alsalix.PS48402_SFP
 						}
 						else if ((sender as Button).Equals(btn_LLT_RegisterGet))
 						{
-							uint temp;
-							instrumentDriver.ReadRegister( (uint)nUD_LLT_RegisterAddress.Value, out temp );
-							nUD_LLT_RegisterGet.Value = temp;
+							instrumentDriver.ReadRegister( (uint)nUD_LLT_RegisterAddress.Value, out tmp );
+							nUD_LLT_RegisterGet.Value = tmp;
 						}
 						// quick reg sets
 						else if ((sender as Button).Equals(btn_LLT_QuickSetV1))
